@@ -1,0 +1,46 @@
+namespace Common
+{
+    /// <summary>
+    /// The tokens an alert template may hold, each written as its own name between two pairs of
+    /// single quotes, e.g. ''CUSTOMER_NAME''.
+    /// </summary>
+    public enum MessageToken
+    {
+        CUSTOMER_ACTIVATED_ON,
+        CUSTOMER_ID,
+        CUSTOMER_CODE,
+        CUSTOMER_CURRENT_BALANCE,
+        CUSTOMER_EMAIL_ADDRESS,
+        CUSTOMER_NAME,
+        CUSTOMER_PHONE_NUMBER,
+        CUSTOMER_PORTAL_ID,
+        CUSTOMER_PORTAL_PASSWORD,
+        CUSTOMER_PROMOTIONAL_SMS_SENDER_ID,
+        CUSTOMER_TRANSACTIONAL_SMS_SENDER_ID,
+        CUSTOMER_VALIDITY,
+        CONTACT_NAME,
+        CONTACT_DATE_OF_BIRTH,
+        CONTACT_ANNIVERSARY,
+        CONTACT_MOBILE_NUMBER_1,
+        CONTACT_MOBILE_NUMBER_2,
+        CONTACT_RESIDENCE_LANDLINE_NUMBER,
+        CONTACT_OFFICE_LANDLINE_NUMBER,
+        CONTACT_EMAIL_ADDRESS_1,
+        CONTACT_EMAIL_ADDRESS_2,
+        CONTACT_ADDRESS,
+        POLICY_NUMBER,
+        POLICY_PLAN,
+        POLICY_TERM,
+        POLICY_MODE,
+        POLICY_SUM_ASSURED,
+        POLICY_PREMIUM,
+        POLICY_DATE_OF_COMMENCEMENT,
+        POLICY_FUP,
+        RECHARGE_REQUEST_NUMBER,
+        RECHARGE_REQUEST_DATE,
+        RECHARGE_REQUEST_AMOUNT,
+        RECHARGE_REQUEST_REMARKS,
+        TRANSACTION_DATE,
+        TRANSACTION_AMOUNT,
+    }
+}
