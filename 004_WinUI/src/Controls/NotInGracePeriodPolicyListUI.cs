@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Common;
 using Common.com.BrateNix.Lic.V1;
 using WinUI.Classes;
+using PolicyListUIBO = WinUI.Classes.PolicyListUIBO;
 
 namespace WinUI.Controls
 {

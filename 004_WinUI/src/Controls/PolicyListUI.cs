@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using WinUI.Classes;
+using PolicyListUIBO = WinUI.Classes.PolicyListUIBO;
 using Common.com.BrateNix.Lic.V1;
 using WinUI.Forms.Policy;
 using WinUI.Forms.Sms;

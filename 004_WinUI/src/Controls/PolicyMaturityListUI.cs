@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
 using WinUI.Classes;
+using PolicyListUIBO = WinUI.Classes.PolicyListUIBO;
 
 namespace WinUI.Controls
 {

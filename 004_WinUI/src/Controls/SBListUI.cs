@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Common;
 using Common.com.BrateNix.Lic.V1;
 using WinUI.Classes;
+using PolicyListUIBO = WinUI.Classes.PolicyListUIBO;
 
 namespace WinUI.Controls
 {
@@ -73,34 +74,10 @@ namespace WinUI.Controls
             {
                 try
                 {
-                    List<PolicyListUIBO.DataItem> dataItems = new List<PolicyListUIBO.DataItem>();
-
                     // The day is fixed at 1 because only the month and year are compared.
                     DateTime selectedMonthYear = new DateTime(int.Parse(cbYear.SelectedItem.ToString()),
                         (int)cbMonth.SelectedItem, 1);
-                    foreach (Policy policy in GlobalVariable.POLICYS)
-                    {
-                        // A policy that matches several rules with its PlanNo gets one row per
-                        // rule that lands in the month, so it can appear more than once.
-                        foreach (SbRule sbRule in GlobalVariable.SB_RULES)
-                        {
-                            if (policy.PlanNo == sbRule.PlanNo)
-                            {
-                                // AddYears moves 29 February to 28 February in non-leap years.
-                                DateTime sbDate = policy.DOC.AddYears(sbRule.YearsAfterDoc);
-                                if (sbDate.Month == selectedMonthYear.Month && sbDate.Year == selectedMonthYear.Year)
-                                {
-                                    PolicyListUIBO.DataItem dataItem = new PolicyListUIBO.DataItem();
-                                    dataItem.Policy = policy;
-                                    dataItem.ExtraItems.Add(new KeyValuePair<PolicyListUIBO.ExtraItemKey, String>(PolicyListUIBO.ExtraItemKey.SB_Date, sbDate.ToString("dd MMM yyyy")));
-                                    // Amount = SumAssured × PercentOfSA / 100 in floating point;
-                                    // for example, 200000 at 20 gives 40000.
-                                    dataItem.ExtraItems.Add(new KeyValuePair<PolicyListUIBO.ExtraItemKey, String>(PolicyListUIBO.ExtraItemKey.SB_Amount, (policy.SumAssured * sbRule.PercentOfSA / 100f).ToString()));
-                                    dataItems.Add(dataItem);
-                                }
-                            }
-                        }
-                    }
+                    List<PolicyListUIBO.DataItem> dataItems = ListFor(selectedMonthYear);
 
                     // The old list is removed first, so the panel only ever holds one
                     // PolicyListUI.
@@ -112,6 +89,38 @@ namespace WinUI.Controls
                 }
                 catch { }
             }
+        }
+
+        /// <summary>
+        /// The rows for the chosen month: one per survival benefit of a policy that falls in it.
+        /// </summary>
+        protected virtual List<PolicyListUIBO.DataItem> ListFor(DateTime selectedMonthYear)
+        {
+            List<PolicyListUIBO.DataItem> dataItems = new List<PolicyListUIBO.DataItem>();
+            foreach (Policy policy in GlobalVariable.POLICYS)
+            {
+                // A policy that matches several rules with its PlanNo gets one row per
+                // rule that lands in the month, so it can appear more than once.
+                foreach (SbRule sbRule in GlobalVariable.SB_RULES)
+                {
+                    if (policy.PlanNo == sbRule.PlanNo)
+                    {
+                        // AddYears moves 29 February to 28 February in non-leap years.
+                        DateTime sbDate = policy.DOC.AddYears(sbRule.YearsAfterDoc);
+                        if (sbDate.Month == selectedMonthYear.Month && sbDate.Year == selectedMonthYear.Year)
+                        {
+                            PolicyListUIBO.DataItem dataItem = new PolicyListUIBO.DataItem();
+                            dataItem.Policy = policy;
+                            dataItem.ExtraItems.Add(new KeyValuePair<PolicyListUIBO.ExtraItemKey, String>(PolicyListUIBO.ExtraItemKey.SB_Date, sbDate.ToString("dd MMM yyyy")));
+                            // Amount = SumAssured × PercentOfSA / 100 in floating point;
+                            // for example, 200000 at 20 gives 40000.
+                            dataItem.ExtraItems.Add(new KeyValuePair<PolicyListUIBO.ExtraItemKey, String>(PolicyListUIBO.ExtraItemKey.SB_Amount, (policy.SumAssured * sbRule.PercentOfSA / 100f).ToString()));
+                            dataItems.Add(dataItem);
+                        }
+                    }
+                }
+            }
+            return dataItems;
         }
 
         private void PolicyCalendarUI_Resize(object sender, EventArgs e)

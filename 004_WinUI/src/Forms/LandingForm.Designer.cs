@@ -18,6 +18,7 @@ namespace WinUI.Forms
         private System.Windows.Forms.RibbonButton rbPolicyCalendar;
         private System.Windows.Forms.RibbonButton rbLapsedPolicys;
         private System.Windows.Forms.RibbonButton rbPolicysSearch;
+        private System.Windows.Forms.RibbonButton rbPolicyContactWizard;
         private System.Windows.Forms.RibbonButton rbMaturityClaims;
         private System.Windows.Forms.RibbonButton rbBirthdays;
         private System.Windows.Forms.RibbonButton rbAnniversary;
@@ -96,6 +97,7 @@ namespace WinUI.Forms
             this.rbPolicysInGracePeriod = new System.Windows.Forms.RibbonButton();
             this.rbWithLateFees = new System.Windows.Forms.RibbonButton();
             this.rbPolicysSearch = new System.Windows.Forms.RibbonButton();
+            this.rbPolicyContactWizard = new System.Windows.Forms.RibbonButton();
             this.rpClaims = new System.Windows.Forms.RibbonPanel();
             this.rbSB = new System.Windows.Forms.RibbonButton();
             this.rbMaturityClaims = new System.Windows.Forms.RibbonButton();
@@ -235,6 +237,7 @@ namespace WinUI.Forms
             this.rpPolicys.Items.Add(this.rbPolicysInGracePeriod);
             this.rpPolicys.Items.Add(this.rbWithLateFees);
             this.rpPolicys.Items.Add(this.rbPolicysSearch);
+            this.rpPolicys.Items.Add(this.rbPolicyContactWizard);
             this.rpPolicys.Text = "Policys";
             // 
             // rbPolicyCalendar
@@ -273,6 +276,12 @@ namespace WinUI.Forms
             this.rbPolicysSearch.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbPolicysSearch.SmallImage")));
             this.rbPolicysSearch.Text = "Search";
             this.rbPolicysSearch.Click += new System.EventHandler(this.rbPolicysSearch_Click);
+            // 
+            // rbPolicyContactWizard
+            // 
+            this.rbPolicyContactWizard.Image = global::WinUI.Properties.Resources.wizard_48;
+            this.rbPolicyContactWizard.Text = "Update Wizard";
+            this.rbPolicyContactWizard.Click += new System.EventHandler(this.rbPolicyContactWizard_Click);
             // 
             // rpClaims
             // 

@@ -25,13 +25,13 @@ namespace WinUI.Forms
             // The update check starts before the modal sync dialog opens, so both run at the same
             // time.
             bwUpdateChecker.RunWorkerAsync();
-            // A GET sync runs first so that a registered user is loaded before the registration
+            // A Local sync runs first so that a registered user is loaded before the registration
             // check below.
-            new SynchroniseUI(SyncType.GET).ShowDialog();
+            new SynchroniseUI(SyncType.Local).ShowDialog();
             // A null user or an Id of 0 counts as not registered.
             if (GlobalVariable.USER == null || GlobalVariable.USER.Id == 0)
             {
-                new RegisterUI
+                new ActivationUI
                 ().ShowDialog();
             }
             // Checked again because the registration dialog can close without a user being stored;
@@ -210,9 +210,9 @@ namespace WinUI.Forms
         #region Other
         private void rbSynchronise_Click(object sender, EventArgs e)
         {
-            // A POST sync can change credits and free counts, so the footer strip is refreshed
+            // An Online sync can change credits and free counts, so the footer strip is refreshed
             // afterwards.
-            new SynchroniseUI(SyncType.POST).ShowDialog();
+            new SynchroniseUI(SyncType.Online).ShowDialog();
             RefreshUserStrip();
         }
 
@@ -254,7 +254,7 @@ namespace WinUI.Forms
 
         private void rbSave_Click(object sender, EventArgs e)
         {
-            new SynchroniseUI(SyncType.GET).ShowDialog();
+            new SynchroniseUI(SyncType.Local).ShowDialog();
             MessageBox.Show("All changes saved successfully!!!");
         }
 
@@ -294,7 +294,7 @@ namespace WinUI.Forms
                     MessageBox.Show("New version of this software is available. \nOld version will not be supported. \nClick on YES to synchronise all your data and update.", "Update available!", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // Local data is posted before the download page opens, as the prompt promises.
-                    new SynchroniseUI(SyncType.POST).ShowDialog();
+                    new SynchroniseUI(SyncType.Online).ShowDialog();
                     Uri downloadUri;
                     // The browser opens only for an absolute http or https address. Any other
                     // value is skipped, but the form still closes below.

@@ -148,7 +148,7 @@ namespace WinUI.Forms
 
                 // Local policies are sent up and the returned list replaces them, but only if it
                 // is non-empty.
-                List<Policy> policys = GlobalVariable.WEB_SERVICE_CLIENT.PolicysSync(GlobalVariable.USER.ActivationId, GlobalVariable.POLICYS);
+                List<Common.com.BrateNix.Lic.V1.Policy> policys = GlobalVariable.WEB_SERVICE_CLIENT.PolicysSync(GlobalVariable.USER.ActivationId, GlobalVariable.POLICYS);
                 if (policys != null && policys.Count > 0)
                 {
                     GlobalVariable.POLICYS = policys;
@@ -169,7 +169,7 @@ namespace WinUI.Forms
                 }
                 bwOnline.ReportProgress(70);
 
-                List<Sms> sMSs = GlobalVariable.WEB_SERVICE_CLIENT.SmssGet(GlobalVariable.USER.ActivationId);
+                List<Common.com.BrateNix.Lic.V1.Sms> sMSs = GlobalVariable.WEB_SERVICE_CLIENT.SmssGet(GlobalVariable.USER.ActivationId);
                 if (sMSs != null && sMSs.Count > 0)
                 {
                     GlobalVariable.SMSS = sMSs;
@@ -237,7 +237,7 @@ namespace WinUI.Forms
                     }
                 }
                 // linking Policy with Contact
-                foreach (Policy policy in GlobalVariable.POLICYS)
+                foreach (Common.com.BrateNix.Lic.V1.Policy policy in GlobalVariable.POLICYS)
                 {
                     foreach (Contact contact in GlobalVariable.CONTACTS)
                     {
@@ -251,7 +251,7 @@ namespace WinUI.Forms
                 // linking PolicyLapsed with Policy
                 foreach (PolicyLapsed policyLapsed in GlobalVariable.POLICY_LAPSEDS)
                 {
-                    foreach (Policy policy in GlobalVariable.POLICYS)
+                    foreach (Common.com.BrateNix.Lic.V1.Policy policy in GlobalVariable.POLICYS)
                     {
                         // Lapsed and maturity records match policies by PolicyNumber, not by Id.
                         if (policyLapsed.Policy.PolicyNumber == policy.PolicyNumber)
@@ -264,7 +264,7 @@ namespace WinUI.Forms
                 // linking PolicyMaturity with Policy
                 foreach (PolicyMaturity policyMaturity in GlobalVariable.POLICY_MATURITYS)
                 {
-                    foreach (Policy policy in GlobalVariable.POLICYS)
+                    foreach (Common.com.BrateNix.Lic.V1.Policy policy in GlobalVariable.POLICYS)
                     {
                         if (policyMaturity.Policy.PolicyNumber == policy.PolicyNumber)
                         {

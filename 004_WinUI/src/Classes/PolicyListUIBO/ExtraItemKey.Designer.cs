@@ -1,7 +1,5 @@
 namespace WinUI.Classes.PolicyListUIBO
 {
-    using BL.BO;
-    using BL.Logics;
 
 
     
