@@ -24,7 +24,7 @@ namespace WinUI.Classes
         /// </summary>
         public static TextBox AddField(this TableLayoutPanel table, string caption, string text, bool readOnly)
         {
-            TextBox box = new TextBox { Name = "txt" + caption.Replace(" ", ""), Text = text, ReadOnly = readOnly, Width = 250 };
+            TextBox box = new TextBox { Name = "txt" + caption.Replace(" ", ""), Text = text, ReadOnly = readOnly, Width = 250, Anchor = AnchorStyles.Left };
             table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
             table.Controls.Add(box);
             return box;

@@ -43,7 +43,6 @@ namespace WinUI.Controls
             txtPortalPassword.UseSystemPasswordChar = true;
             txtPromotionalSenderId = tlpUser.AddField("Promotional sender Id", user.PromotionalSmsSenderId, false);
             txtTransactionalSenderId = tlpUser.AddField("Transactional sender Id", user.TransactionalSmsSenderId, false);
-            tlpUser.Controls.Add(btnSave, 1, tlpUser.RowCount);
         }
 
         /// <summary>
@@ -91,14 +90,14 @@ namespace WinUI.Controls
             // 
             // tlpUser
             // 
-            this.tlpUser.AutoScroll = true;
+            this.tlpUser.AutoSize = true;
             this.tlpUser.ColumnCount = 2;
-            this.tlpUser.Dock = DockStyle.Fill;
+            this.tlpUser.Dock = DockStyle.Top;
             this.tlpUser.Padding = new Padding(20);
             // 
             // btnSave
             // 
-            this.btnSave.AutoSize = true;
+            this.btnSave.Dock = DockStyle.Bottom;
             this.btnSave.Name = "btnSave";
             this.btnSave.Text = "Save";
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
@@ -106,6 +105,7 @@ namespace WinUI.Controls
             // UserUI
             // 
             this.Controls.Add(this.tlpUser);
+            this.Controls.Add(this.btnSave);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.Name = "UserUI";
             this.ResumeLayout(false);

@@ -53,9 +53,9 @@ namespace WinUI.Forms.Policy
             // 
             // tlpDetails
             // 
-            this.tlpDetails.AutoScroll = true;
+            this.tlpDetails.AutoSize = true;
             this.tlpDetails.ColumnCount = 2;
-            this.tlpDetails.Dock = DockStyle.Fill;
+            this.tlpDetails.Dock = DockStyle.Top;
             this.tlpDetails.Padding = new Padding(10);
             // 
             // btnClose
