@@ -10,8 +10,6 @@ namespace Tests
 {
     public class ContactScreenTests : UITestBase
     {
-        private static readonly DateTime Doc = new DateTime(2015, 3, 10);
-
         public ContactScreenTests()
         {
             GlobalVariable.USER = new User { Id = 7, Name = "Ravi Agent" };

@@ -13,8 +13,6 @@ namespace Tests
 {
     public class PolicyScreenTests : UITestBase
     {
-        private static readonly DateTime Doc = new DateTime(2015, 3, 10);
-
         public PolicyScreenTests()
         {
             GlobalVariable.USER = new User { Id = 7, Name = "Ravi Agent" };

@@ -16,6 +16,11 @@ namespace Tests
     /// </summary>
     public abstract class UITestBase : TestBase, IDisposable
     {
+        /// <summary>
+        /// The date of commencement most test policies share.
+        /// </summary>
+        protected static readonly DateTime Doc = new DateTime(2015, 3, 10);
+
         protected readonly List<string> Messages = new List<string>();
         private readonly Dictionary<Type, Action<Form>> answers = new Dictionary<Type, Action<Form>>();
         private readonly Timer answerer = new Timer { Interval = 50 };
