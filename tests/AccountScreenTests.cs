@@ -22,6 +22,7 @@ namespace Tests
             Find<TextBox>(screen, "txtName").Text = "Ravi Kumar";
             Find<TextBox>(screen, "txtPhonenumber").Text = "9000000001";
             Find<Button>(screen, "btnSave").PerformClick();
+            WaitForMessage();
 
             Assert.Equal("Ravi Kumar", GlobalVariable.USER.Name);
             Assert.Equal(9000000001, GlobalVariable.USER.PhoneNumber);
@@ -39,6 +40,7 @@ namespace Tests
 
             Find<TextBox>(Shown(form), "txtName").Text = "Ravi Kumar";
             Find<Button>(Shown(form), "btnSave").PerformClick();
+            WaitForMessage();
 
             Assert.Equal("Ravi", GlobalVariable.USER.Name);
             Assert.Equal(new[] { "Could not save the profile. Please connect to internet and try again." }, Messages);
@@ -58,11 +60,13 @@ namespace Tests
             Find<TextBox>(screen, "txtAmount").Text = "500";
             Find<TextBox>(screen, "txtRemarks").Text = "cheque";
             Find<Button>(screen, "btnSend").PerformClick();
+            WaitForMessage();
             File.WriteAllText("cheque.jpg", "scan");
             Find<TextBox>(screen, "txtDocument").Text = Path.GetFullPath("cheque.jpg");
             Find<Button>(screen, "btnSend").PerformClick();
+            WaitForMessage();
 
-            RechargeRequest sent = Assert.Single(GlobalVariable.WEB_SERVICE_CLIENT.RechargeRequestsGet("RRUI000001"));
+            RechargeRequest sent = Assert.Single(Online(() => GlobalVariable.WEB_SERVICE_CLIENT.RechargeRequestsGet("RRUI000001")));
             Assert.Equal(500, sent.Amount);
             Assert.Equal("jpg", sent.FileExtension);
             Assert.Equal(new[] { "Recharge request not sent. Please choose the document and connect to internet.", "Recharge request sent successfully!!!" }, Messages);

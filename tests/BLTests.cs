@@ -95,9 +95,9 @@ namespace Tests
             File.WriteAllText("cheque.pdf", "scan");
             User user = new User { ActivationId = "RECHARGE01" };
 
-            Assert.True(RechargeRequestBL.CreateOnline(new RechargeRequest { User = user, Amount = 100, Narration = "cheque" }, "cheque.pdf"));
+            Assert.True(Online(() => RechargeRequestBL.CreateOnline(new RechargeRequest { User = user, Amount = 100, Narration = "cheque" }, "cheque.pdf")));
 
-            RechargeRequest stored = Assert.Single(GlobalVariable.WEB_SERVICE_CLIENT.RechargeRequestsGet("RECHARGE01"));
+            RechargeRequest stored = Assert.Single(Online(() => GlobalVariable.WEB_SERVICE_CLIENT.RechargeRequestsGet("RECHARGE01")));
             Assert.Equal("cheque", stored.Narration);
             Assert.Equal("pdf", stored.FileExtension);
             Assert.Equal(1, stored.Id);

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using BL;
 using Common;
@@ -45,7 +43,7 @@ namespace Tests
         {
             StartStandIn();
             User user = new User { Id = 7, Name = "Ravi Agent", ActivationId = "SYNC000001" };
-            GlobalVariable.WEB_SERVICE_CLIENT.SendSms(new Sms { User = user, MobileNumber = 9000000002, Message = "Hello" });
+            Online(() => GlobalVariable.WEB_SERVICE_CLIENT.SendSms(new Sms { User = user, MobileNumber = 9000000002, Message = "Hello" }));
             GlobalVariable.USER = user;
             AddPolicy(123456789, "Meena", PolicyMode.Yearly, new System.DateTime(2015, 3, 10), new System.DateTime(2026, 3, 10));
             // Renamed on the contact screen: the policy still holds its own copy of the old name.
@@ -83,14 +81,8 @@ namespace Tests
         {
             StartStandIn();
             GlobalVariable.USER = new User { Id = 7 };
-            LandingForm form = Start();
-            BackgroundWorker checker = (BackgroundWorker)typeof(LandingForm).GetField("bwUpdateChecker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-            while (checker.IsBusy)
-            {
-                Application.DoEvents();
-            }
-            Application.DoEvents();
+            LandingForm form = Start();
 
             Assert.Empty(Messages);
             Assert.True(form.Visible);

@@ -155,22 +155,25 @@ namespace Tests
             AddPolicy(222222222, "Suresh", PolicyMode.Yearly, Doc, Doc);
             LandingForm form = Start();
             Click(form, "Search");
-            Action<SendUI> send = delegate(SendUI dialog)
+            // Sending closes the dialog; a refused one stays open until closed.
+            WhenShown(delegate(SendUI dialog)
+            {
+                Find<ComboBox>(dialog, "cbTemplate").SelectedIndex = 0;
+                Find<Button>(dialog, "btnSend").PerformClick();
+            });
+            ClickCell(Shown(form), "dgvSendSMS", 0);
+            WhenShown(delegate(SendUI dialog)
             {
                 Find<ComboBox>(dialog, "cbTemplate").SelectedIndex = 0;
                 Find<Button>(dialog, "btnSend").PerformClick();
                 dialog.Close();
-            };
-
-            WhenShown(send);
-            ClickCell(Shown(form), "dgvSendSMS", 0);
-            WhenShown(send);
+            });
             ClickCell(Shown(form), "dgvSendSMS", 1);
 
             Sms sms = Assert.Single(GlobalVariable.SMSS);
             Assert.Equal("Dear Meena, 2500.00 is due.", sms.Message);
             Assert.Equal(9000000002, sms.MobileNumber);
-            Assert.Equal(sms.Id, Assert.Single(GlobalVariable.WEB_SERVICE_CLIENT.SmssGet("SEND000001")).Id);
+            Assert.Equal(sms.Id, Assert.Single(Online(() => GlobalVariable.WEB_SERVICE_CLIENT.SmssGet("SEND000001"))).Id);
             Assert.Equal(new[] { "SMS sent to 9000000002", "The policy holder has no 10 digit mobile number." }, Messages);
         }
 

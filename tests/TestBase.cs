@@ -1,8 +1,9 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.ServiceModel;
+using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using Common;
 using Xunit;
 
@@ -16,7 +17,7 @@ namespace Tests
     /// </summary>
     public abstract class TestBase
     {
-        private static ServiceHost standIn;
+        private static Process standIn;
 
         protected TestBase()
         {
@@ -31,15 +32,27 @@ namespace Tests
         }
 
         /// <summary>
-        /// Starts the service stand-in in this process, once, at the address of the program's config,
-        /// unless one already answers there.
+        /// Starts the service stand-in, once, unless one already answers at the address of the
+        /// program's config; it ends with the test run.
         /// </summary>
         protected static void StartStandIn()
         {
             if (standIn == null && !GlobalVariable.IS_INTERNET_CONNECTED)
             {
-                standIn = UserServiceWS.Program.Start(GlobalVariable.WEB_SERVICE_CLIENT.Endpoint.Address.Uri, null);
+                standIn = Process.Start(new ProcessStartInfo("mono", "UserServiceWS.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true });
+                AppDomain.CurrentDomain.DomainUnload += delegate { standIn.Kill(); };
+                // It says it is listening once its service is open.
+                standIn.StandardOutput.ReadLine();
             }
+        }
+
+        /// <summary>
+        /// Calls the web service on a worker thread, as the program does: under Mono the client's
+        /// calls can stall on a thread with a WinForms synchronization context.
+        /// </summary>
+        protected static T Online<T>(Func<T> call)
+        {
+            return Task.Run(call).Result;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -63,7 +64,21 @@ namespace Tests
         }
 
         /// <summary>
+        /// Lets the program work until a message box has said one more thing, for a minute at most.
+        /// </summary>
+        protected void WaitForMessage()
+        {
+            int count = Messages.Count;
+            DateTime end = DateTime.Now.AddMinutes(1);
+            while (Messages.Count == count && DateTime.Now < end)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>
         /// Shows the program's main form; its Load runs the local sync and the activation check.
+        /// Returns once the update check that Load starts is done, as the tests share its client.
         /// </summary>
         protected static LandingForm Start()
         {
@@ -76,6 +91,12 @@ namespace Tests
             {
                 // The form closed itself while loading.
             }
+            BackgroundWorker checker = (BackgroundWorker)typeof(LandingForm).GetField("bwUpdateChecker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            while (checker.IsBusy)
+            {
+                Application.DoEvents();
+            }
+            Application.DoEvents();
             return form;
         }
 

@@ -43,7 +43,7 @@ namespace UserServiceWS
         public List<Store> Stores = new List<Store>();
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
     public class UserService : UserServiceWSSoap
     {
         private readonly StoreFile data = new StoreFile();

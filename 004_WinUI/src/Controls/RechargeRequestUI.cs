@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using BL;
 using Common;
@@ -18,6 +20,7 @@ namespace WinUI.Controls
         private TextBox txtDocument;
         private Button btnBrowse;
         private Button btnSend;
+        private BackgroundWorker bw;
         private DataGridView dgv;
 
         public RechargeRequestUI()
@@ -53,7 +56,23 @@ namespace WinUI.Controls
             float amount;
             float.TryParse(txtAmount.Text.Trim(), out amount);
             RechargeRequest rechargeRequest = new RechargeRequest { User = GlobalVariable.USER, Amount = amount, Narration = txtRemarks.Text.Trim() };
-            if (RechargeRequestBL.CreateOnline(rechargeRequest, txtDocument.Text))
+            btnSend.Enabled = false;
+            bw.RunWorkerAsync(new KeyValuePair<RechargeRequest, string>(rechargeRequest, txtDocument.Text));
+        }
+
+        /// <summary>
+        /// Sends the request with its document, on the worker.
+        /// </summary>
+        private void bw_DoWork(object sender, DoWorkEventArgs e)
+        {
+            KeyValuePair<RechargeRequest, string> request = (KeyValuePair<RechargeRequest, string>)e.Argument;
+            e.Result = RechargeRequestBL.CreateOnline(request.Key, request.Value);
+        }
+
+        private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            btnSend.Enabled = true;
+            if ((bool)e.Result)
             {
                 MessageBox.Show("Recharge request sent successfully!!!");
                 txtAmount.Clear();
@@ -71,6 +90,7 @@ namespace WinUI.Controls
             this.tlpNew = new TableLayoutPanel();
             this.btnBrowse = new Button();
             this.btnSend = new Button();
+            this.bw = new BackgroundWorker();
             this.dgv = UIHelper.NewListGrid("Number", "Date", "Amount", "Remarks");
             this.SuspendLayout();
             // 
@@ -94,6 +114,11 @@ namespace WinUI.Controls
             this.btnSend.Name = "btnSend";
             this.btnSend.Text = "Send request";
             this.btnSend.Click += new EventHandler(this.btnSend_Click);
+            // 
+            // bw
+            // 
+            this.bw.DoWork += new DoWorkEventHandler(this.bw_DoWork);
+            this.bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bw_RunWorkerCompleted);
             // 
             // RechargeRequestUI
             // 

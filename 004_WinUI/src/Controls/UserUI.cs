@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Common;
 using Common.com.BrateNix.Lic.V1;
@@ -14,6 +15,7 @@ namespace WinUI.Controls
     {
         private TableLayoutPanel tlpUser;
         private Button btnSave;
+        private BackgroundWorker bw;
         private TextBox txtName;
         private TextBox txtEmailId;
         private TextBox txtPhoneNumber;
@@ -46,7 +48,8 @@ namespace WinUI.Controls
         }
 
         /// <summary>
-        /// The edited user replaces GlobalVariable.USER only once the web service has taken it.
+        /// Sends the edited user to the web service on the worker; it replaces GlobalVariable.USER
+        /// only once the service has taken it.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -71,9 +74,22 @@ namespace WinUI.Controls
                 PromotionalSmsSenderId = txtPromotionalSenderId.Text.Trim(),
                 TransactionalSmsSenderId = txtTransactionalSenderId.Text.Trim(),
             };
-            if (GlobalVariable.IS_INTERNET_CONNECTED && GlobalVariable.WEB_SERVICE_CLIENT.UserUpdate(edited))
+            btnSave.Enabled = false;
+            bw.RunWorkerAsync(edited);
+        }
+
+        private void bw_DoWork(object sender, DoWorkEventArgs e)
+        {
+            User edited = e.Argument as User;
+            e.Result = GlobalVariable.IS_INTERNET_CONNECTED && GlobalVariable.WEB_SERVICE_CLIENT.UserUpdate(edited) ? edited : null;
+        }
+
+        private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            btnSave.Enabled = true;
+            if (e.Error == null && e.Result != null)
             {
-                GlobalVariable.USER = edited;
+                GlobalVariable.USER = e.Result as User;
                 MessageBox.Show("Profile saved successfully!!!");
             }
             else
@@ -86,6 +102,7 @@ namespace WinUI.Controls
         {
             this.tlpUser = new TableLayoutPanel();
             this.btnSave = new Button();
+            this.bw = new BackgroundWorker();
             this.SuspendLayout();
             // 
             // tlpUser
@@ -101,6 +118,11 @@ namespace WinUI.Controls
             this.btnSave.Name = "btnSave";
             this.btnSave.Text = "Save";
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            // 
+            // bw
+            // 
+            this.bw.DoWork += new DoWorkEventHandler(this.bw_DoWork);
+            this.bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bw_RunWorkerCompleted);
             // 
             // UserUI
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using BL;
 using Common;
@@ -18,6 +19,7 @@ namespace WinUI.Forms.Sms
         private ComboBox cbTemplate;
         private TextBox txtMessage;
         private Button btnSend;
+        private BackgroundWorker bw;
 
         public SendUI(Policy policy)
         {
@@ -52,14 +54,30 @@ namespace WinUI.Forms.Sms
                 MessageBox.Show("Please choose a template or write the message.");
                 return;
             }
-            if (!GlobalVariable.IS_INTERNET_CONNECTED)
+            btnSend.Enabled = false;
+            bw.RunWorkerAsync(new Sms { User = GlobalVariable.USER, MobileNumber = mobileNumber, Message = txtMessage.Text });
+        }
+
+        /// <summary>
+        /// Sends the SMS through the web service on the worker; the result is the SMS the service
+        /// took, or null with no connection.
+        /// </summary>
+        private void bw_DoWork(object sender, DoWorkEventArgs e)
+        {
+            e.Result = GlobalVariable.IS_INTERNET_CONNECTED ? GlobalVariable.WEB_SERVICE_CLIENT.SendSms(e.Argument as Sms) : null;
+        }
+
+        private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            btnSend.Enabled = true;
+            if (e.Error != null || e.Result == null)
             {
                 MessageBox.Show("Please connect to internet and try again.");
                 return;
             }
-            Sms sms = GlobalVariable.WEB_SERVICE_CLIENT.SendSms(new Sms { User = GlobalVariable.USER, MobileNumber = mobileNumber, Message = txtMessage.Text });
+            Sms sms = e.Result as Sms;
             GlobalVariable.SMSS.Add(sms);
-            MessageBox.Show("SMS sent to " + mobileNumber);
+            MessageBox.Show("SMS sent to " + sms.MobileNumber);
             Close();
         }
 
@@ -69,6 +87,7 @@ namespace WinUI.Forms.Sms
             this.cbTemplate = new ComboBox();
             this.txtMessage = new TextBox();
             this.btnSend = new Button();
+            this.bw = new BackgroundWorker();
             this.SuspendLayout();
             // 
             // lblTemplate
@@ -100,6 +119,11 @@ namespace WinUI.Forms.Sms
             this.btnSend.Size = new System.Drawing.Size(100, 30);
             this.btnSend.Text = "Send";
             this.btnSend.Click += new EventHandler(this.btnSend_Click);
+            // 
+            // bw
+            // 
+            this.bw.DoWork += new DoWorkEventHandler(this.bw_DoWork);
+            this.bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bw_RunWorkerCompleted);
             // 
             // SendUI
             // 
