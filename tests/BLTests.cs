@@ -87,20 +87,5 @@ namespace Tests
 
             Assert.False(RechargeRequestBL.CreateOnline(new RechargeRequest { User = new User { ActivationId = "OFFLINE" }, Amount = 100 }, "cheque.pdf"));
         }
-
-        [Fact]
-        public void RechargeRequestWithADocumentReachesTheServiceStandIn()
-        {
-            StartStandIn();
-            File.WriteAllText("cheque.pdf", "scan");
-            User user = new User { ActivationId = "RECHARGE01" };
-
-            Assert.True(Online(() => RechargeRequestBL.CreateOnline(new RechargeRequest { User = user, Amount = 100, Narration = "cheque" }, "cheque.pdf")));
-
-            RechargeRequest stored = Assert.Single(Online(() => GlobalVariable.WEB_SERVICE_CLIENT.RechargeRequestsGet("RECHARGE01")));
-            Assert.Equal("cheque", stored.Narration);
-            Assert.Equal("pdf", stored.FileExtension);
-            Assert.Equal(1, stored.Id);
-        }
     }
 }

@@ -77,18 +77,36 @@ namespace Tests
         }
 
         [Fact]
-        public void ManageGroupsAddsAMemberWhoThenCannotBeDeleted()
+        public void ManageGroupsAddsAndRemovesMembersAndGroupsWhichSynchroniseKeeps()
         {
+            StartStandIn();
+            GlobalVariable.USER.ActivationId = "GROUPS0001";
             GlobalVariable.CONTACTS.Add(new Contact { Id = 1, Name = "Meena" });
+            GlobalVariable.CONTACTS.Add(new Contact { Id = 2, Name = "Suresh" });
             LandingForm form = Start();
             Click(form, "Manage");
             Control screen = Shown(form);
 
-            Find<TextBox>(screen, "txtGroupName").Text = "Family";
-            Find<Button>(screen, "btnAdd").PerformClick();
+            foreach (string name in new[] { "Family", "Office" })
+            {
+                Find<TextBox>(screen, "txtGroupName").Text = name;
+                Find<Button>(screen, "btnAdd").PerformClick();
+            }
             Find<ListBox>(screen, "lbGroups").SelectedIndex = 0;
             Find<CheckedListBox>(screen, "clbContacts").SetItemChecked(0, true);
+            Find<CheckedListBox>(screen, "clbContacts").SetItemChecked(1, true);
             Find<Button>(screen, "btnSave").PerformClick();
+            Assert.Equal(new long[] { 1, 2 }, GlobalVariable.CONTACTGROUP_X_CONTACTS.Select(x => x.Contact.Id));
+            Click(form, "Synchronise");
+
+            Click(form, "Manage");
+            screen = Shown(form);
+            Find<ListBox>(screen, "lbGroups").SelectedIndex = 1;
+            Find<Button>(screen, "btnDelete").PerformClick();
+            Find<ListBox>(screen, "lbGroups").SelectedIndex = 0;
+            Find<CheckedListBox>(screen, "clbContacts").SetItemChecked(1, false);
+            Find<Button>(screen, "btnSave").PerformClick();
+            Click(form, "Synchronise");
 
             ContactGroupXContact membership = Assert.Single(GlobalVariable.CONTACTGROUP_X_CONTACTS);
             Assert.Equal(1, membership.Contact.Id);

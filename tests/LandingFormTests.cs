@@ -1,10 +1,14 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.ServiceModel;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using BL;
 using Common;
 using Common.com.BrateNix.Lic.V1;
 using DA;
+using UserServiceWS;
 using WinUI.Forms;
 using WinUI.Forms.User;
 using Xunit;
@@ -77,15 +81,27 @@ namespace Tests
         }
 
         [Fact]
-        public void UpdateCheckOffersNothingForVersionOne()
+        public void UpdateCheckOffersANewerVersionAndTheFormStaysOpenWhenDeclined()
         {
-            StartStandIn();
-            GlobalVariable.USER = new User { Id = 7 };
+            using (StreamWriter writer = new StreamWriter("store.xml"))
+            {
+                new XmlSerializer(typeof(StoreFile)).Serialize(writer, new StoreFile { SoftwareVersion = new SoftwareVersion { Version = 2 } });
+            }
+            ServiceHost host = UserServiceWS.Program.Start(new Uri("http://localhost:8734/UserServiceWS.asmx"), "store.xml");
+            try
+            {
+                GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", "http://localhost:8734/UserServiceWS.asmx");
+                GlobalVariable.USER = new User { Id = 7 };
 
-            LandingForm form = Start();
+                LandingForm form = Start();
 
-            Assert.Empty(Messages);
-            Assert.True(form.Visible);
+                Assert.Equal(new[] { "New version of this software is available. \nOld version will not be supported. \nClick on YES to synchronise all your data and update." }, Messages);
+                Assert.True(form.Visible);
+            }
+            finally
+            {
+                host.Close();
+            }
         }
 
         [Fact]

@@ -148,8 +148,10 @@ namespace UserServiceWS
         {
             Store store = StoreOf(request.Body.UserActivationId);
             Merge(store.Contacts, request.Body.contacts, (a, b) => a.Id == b.Id);
-            Merge(store.ContactGroups, request.Body.contactGroups, (a, b) => a.Id == b.Id);
-            Merge(store.ContactGroupXContacts, request.Body.contactGroupXcontacts, (a, b) => a.Group.Id == b.Group.Id && a.Contact.Id == b.Contact.Id);
+            // Contacts are only flagged as deleted, so they merge; the sent groups and memberships
+            // are the agent's whole set of them.
+            store.ContactGroups = request.Body.contactGroups ?? new List<ContactGroup>();
+            store.ContactGroupXContacts = request.Body.contactGroupXcontacts ?? new List<ContactGroupXContact>();
             ContactDataObject result = new ContactDataObject { contacts = store.Contacts, contactGroups = store.ContactGroups, contactGroupxcontacts = store.ContactGroupXContacts };
             return new ContactsSyncResponse { Body = new ContactsSyncResponseBody { ContactsSyncResult = result } };
         }
