@@ -87,10 +87,11 @@ namespace Tests
             {
                 new XmlSerializer(typeof(StoreFile)).Serialize(writer, new StoreFile { SoftwareVersion = new SoftwareVersion { Version = 2 } });
             }
-            ServiceHost host = UserServiceWS.Program.Start(new Uri("http://localhost:8734/UserServiceWS.asmx"), "store.xml");
+            string address = "http://localhost:8734/UserServiceWS.asmx";
+            ServiceHost host = UserServiceWS.Program.Start(new Uri(address), "store.xml");
             try
             {
-                GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", "http://localhost:8734/UserServiceWS.asmx");
+                GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", address);
                 GlobalVariable.USER = new User { Id = 7 };
 
                 LandingForm form = Start();
