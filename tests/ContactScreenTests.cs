@@ -96,7 +96,10 @@ namespace Tests
             Find<CheckedListBox>(screen, "clbContacts").SetItemChecked(0, true);
             Find<CheckedListBox>(screen, "clbContacts").SetItemChecked(1, true);
             Find<Button>(screen, "btnSave").PerformClick();
-            Assert.Equal(new long[] { 1, 2 }, GlobalVariable.CONTACTGROUP_X_CONTACTS.Select(x => x.Contact.Id));
+            Find<ListBox>(screen, "lbGroups").SelectedIndex = 1;
+            Find<CheckedListBox>(screen, "clbContacts").SetItemChecked(1, true);
+            Find<Button>(screen, "btnSave").PerformClick();
+            Assert.Equal(new long[] { 1, 2, 2 }, GlobalVariable.CONTACTGROUP_X_CONTACTS.Select(x => x.Contact.Id));
             Click(form, "Synchronise");
 
             Click(form, "Manage");

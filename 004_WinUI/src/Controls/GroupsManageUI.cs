@@ -81,7 +81,9 @@ namespace WinUI.Controls
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            GlobalVariable.CONTACT_GROUPS.Remove(lbGroups.SelectedItem as ContactGroup);
+            ContactGroup contactGroup = lbGroups.SelectedItem as ContactGroup;
+            GlobalVariable.CONTACT_GROUPS.Remove(contactGroup);
+            GlobalVariable.CONTACTGROUP_X_CONTACTS.RemoveAll(delegate(ContactGroupXContact x) { return contactGroup != null && x.Group.Id == contactGroup.Id; });
             RefreshGroups();
         }
 
