@@ -1,10 +1,11 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Diagnostics;
+using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
 using Common;
+using Common.com.BrateNix.Lic.V1;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -17,7 +18,8 @@ namespace Tests
     /// </summary>
     public abstract class TestBase
     {
-        private static Process standIn;
+        private const string StandInAddress = "http://localhost:8735/UserServiceWS.asmx";
+        private static ServiceHost standIn;
 
         protected TestBase()
         {
@@ -32,18 +34,16 @@ namespace Tests
         }
 
         /// <summary>
-        /// Starts the service stand-in, once, unless one already answers at the address of the
-        /// program's config; it ends with the test run.
+        /// Hosts the service stand-in in the test process, once, on the tests' own address, and
+        /// points the program's client at it; it ends with the test run.
         /// </summary>
         protected static void StartStandIn()
         {
-            if (standIn == null && !GlobalVariable.IS_INTERNET_CONNECTED)
+            if (standIn == null)
             {
-                standIn = Process.Start(new ProcessStartInfo("mono", "UserServiceWS.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true });
-                AppDomain.CurrentDomain.DomainUnload += delegate { standIn.Kill(); };
-                // It says it is listening once its service is open.
-                standIn.StandardOutput.ReadLine();
+                standIn = UserServiceWS.Program.Start(new Uri(StandInAddress), null);
             }
+            GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", StandInAddress);
         }
 
         /// <summary>
