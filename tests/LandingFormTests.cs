@@ -91,10 +91,15 @@ namespace Tests
             ServiceHost host = UserServiceWS.Program.Start(new Uri(address), "store.xml");
             try
             {
-                GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", address);
                 GlobalVariable.USER = new User { Id = 7 };
-
+                GoOffline();
                 LandingForm form = Start();
+                // Asked again once loaded: under Mono the prompt, shown from the worker, disables
+                // the local sync dialog if that is still open, and the disabled dialog ignores its
+                // Close.
+                GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", address);
+
+                WaitForUpdateCheck(form, true);
 
                 Assert.Equal(new[] { "New version of this software is available. \nOld version will not be supported. \nClick on YES to synchronise all your data and update." }, Messages);
                 Assert.True(form.Visible);

@@ -16,10 +16,10 @@ namespace Tests
     /// Each test runs in a working directory of its own (LocalDA's data files live there), with
     /// the globals as the program starts them and a fixed culture for the dates it formats.
     /// </summary>
-    public abstract class TestBase
+    public abstract class TestBase : IDisposable
     {
         private const string StandInAddress = "http://localhost:8735/UserServiceWS.asmx";
-        private static ServiceHost standIn;
+        private ServiceHost standIn;
 
         protected TestBase()
         {
@@ -34,16 +34,24 @@ namespace Tests
         }
 
         /// <summary>
-        /// Hosts the service stand-in in the test process, once, on the tests' own address, and
-        /// points the program's client at it; it ends with the test run.
+        /// Hosts the service stand-in in the test process, on the tests' own address, and points
+        /// the program's client at it; it closes with the test.
         /// </summary>
-        protected static void StartStandIn()
+        protected void StartStandIn()
         {
-            if (standIn == null)
-            {
-                standIn = UserServiceWS.Program.Start(new Uri(StandInAddress), null);
-            }
+            standIn = UserServiceWS.Program.Start(new Uri(StandInAddress), null);
             GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", StandInAddress);
+        }
+
+        /// <summary>
+        /// Closes the stand-in, which frees the pool threads its host holds while it waits.
+        /// </summary>
+        public virtual void Dispose()
+        {
+            if (standIn != null)
+            {
+                standIn.Close();
+            }
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Tests
     /// Drives the program's screens as a user would. Message boxes are closed as they appear and
     /// their texts kept in Messages; other dialogs get the answer a test gives with WhenShown.
     /// </summary>
-    public abstract class UITestBase : TestBase, IDisposable
+    public abstract class UITestBase : TestBase
     {
         /// <summary>
         /// The date of commencement most test policies share.
@@ -49,13 +49,14 @@ namespace Tests
             answerer.Start();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             answerer.Stop();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 form.Close();
             }
+            base.Dispose();
         }
 
         protected void WhenShown<T>(Action<T> answer) where T : Form
@@ -91,13 +92,25 @@ namespace Tests
             {
                 // The form closed itself while loading.
             }
+            WaitForUpdateCheck(form, false);
+            return form;
+        }
+
+        /// <summary>
+        /// Waits for the main form's update check, after starting it once more when asked to.
+        /// </summary>
+        protected static void WaitForUpdateCheck(LandingForm form, bool again)
+        {
             BackgroundWorker checker = (BackgroundWorker)typeof(LandingForm).GetField("bwUpdateChecker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            if (again)
+            {
+                checker.RunWorkerAsync();
+            }
             while (checker.IsBusy)
             {
                 Application.DoEvents();
             }
             Application.DoEvents();
-            return form;
         }
 
         /// <summary>
