@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.ServiceModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using BL;
@@ -87,27 +86,17 @@ namespace Tests
             {
                 new XmlSerializer(typeof(StoreFile)).Serialize(writer, new StoreFile { SoftwareVersion = new SoftwareVersion { Version = 2 } });
             }
-            string address = "http://localhost:8734/UserServiceWS.asmx";
-            ServiceHost host = UserServiceWS.Program.Start(new Uri(address), "store.xml");
-            try
-            {
-                GlobalVariable.USER = new User { Id = 7 };
-                GoOffline();
-                LandingForm form = Start();
-                // Asked again once loaded: under Mono the prompt, shown from the worker, disables
-                // the local sync dialog if that is still open, and the disabled dialog ignores its
-                // Close.
-                GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", address);
+            GlobalVariable.USER = new User { Id = 7 };
+            GoOffline();
+            LandingForm form = Start();
+            // Asked again once loaded: under Mono the prompt, shown from the worker, disables the
+            // local sync dialog if that is still open, and the disabled dialog ignores its Close.
+            StartStandIn("store.xml");
 
-                WaitForUpdateCheck(form, true);
+            WaitForUpdateCheck(form, true);
 
-                Assert.Equal(new[] { "New version of this software is available. \nOld version will not be supported. \nClick on YES to synchronise all your data and update." }, Messages);
-                Assert.True(form.Visible);
-            }
-            finally
-            {
-                host.Close();
-            }
+            Assert.Equal(new[] { "New version of this software is available. \nOld version will not be supported. \nClick on YES to synchronise all your data and update." }, Messages);
+            Assert.True(form.Visible);
         }
 
         [Fact]

@@ -34,12 +34,13 @@ namespace Tests
         }
 
         /// <summary>
-        /// Hosts the service stand-in in the test process, on the tests' own address, and points
-        /// the program's client at it; it closes with the test.
+        /// Hosts the service stand-in in the test process, on the tests' own address, with the
+        /// stores of storeFile when one is named, and points the program's client at it; it
+        /// closes with the test.
         /// </summary>
-        protected void StartStandIn()
+        protected void StartStandIn(string storeFile = null)
         {
-            standIn = UserServiceWS.Program.Start(new Uri(StandInAddress), null);
+            standIn = UserServiceWS.Program.Start(new Uri(StandInAddress), storeFile);
             GlobalVariable.WEB_SERVICE_CLIENT = new UserServiceWSSoapClient("UserServiceWSSoap", StandInAddress);
         }
 
