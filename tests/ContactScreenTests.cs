@@ -33,7 +33,16 @@ namespace Tests
             add("Suresh");
             Assert.Equal(new long[] { 1, 2 }, GlobalVariable.CONTACTS.Select(c => c.Id));
 
+            Find<TextBox>(screen, "txtSearch").Text = "Ramesh";
+            Assert.Empty(Column(screen, "dgvName"));
+            Find<TextBox>(screen, "txtSearch").Text = "";
+
             ClickCell(screen, "dgvEdit", 0);
+            Find<TextBox>(screen, "txtName").Text = "Me";
+            Find<TextBox>(screen, "txtAddress").Text = "12 Hill Road";
+            Find<Button>(screen, "btnUpdate").PerformClick();
+            Assert.Equal("Meena", GlobalVariable.CONTACTS[0].Name);
+            Assert.Equal("", GlobalVariable.CONTACTS[0].Address ?? "");
             Find<TextBox>(screen, "txtName").Text = "Meena Kumari";
             Find<Button>(screen, "btnUpdate").PerformClick();
             ClickCell(screen, "dgvEdit", 1);
@@ -41,7 +50,7 @@ namespace Tests
 
             Assert.Equal("Meena Kumari", GlobalVariable.CONTACTS.Single(c => c.Id == 1).Name);
             Assert.True(GlobalVariable.CONTACTS.Single(c => c.Id == 2).IsDeletedByUser);
-            Assert.Equal(new[] { "Name must be atleast 3 characters long!!!", "Contact Added Successfully!!!", "Contact Added Successfully!!!", "Contact Updated Successfully!!!", "Contact deleted successfully!!!" }, Messages);
+            Assert.Equal(new[] { "Name must be atleast 3 characters long!!!", "Contact Added Successfully!!!", "Contact Added Successfully!!!", "Name must be atleast 3 characters long!!!", "Contact Updated Successfully!!!", "Contact deleted successfully!!!" }, Messages);
             Click(form, "Addressbook");
             Assert.Equal(new[] { "Meena Kumari" }, Column(Shown(form), "dgvName"));
         }
@@ -74,6 +83,43 @@ namespace Tests
             Assert.Equal("Meena", split.Name);
             Assert.True(GlobalVariable.CONTACTS.Single(c => c.Id == 2).IsDeletedByUser);
             Assert.Equal(new[] { "Contact saved successfully" }, Messages);
+        }
+
+        [Fact]
+        public void MergeFormFollowsTheContactsLeftInTheMergeList()
+        {
+            Contact asha = AddPolicy(111111111, "Asha", PolicyMode.Yearly, Doc, Doc).Contact;
+            asha.Address = "12 Hill Road, Pune";
+            asha.ResidenceLandlineNumber = 20123456;
+            asha.MobileNumber1 = 9000000001;
+            AddPolicy(222222222, "Bina", PolicyMode.Yearly, Doc, Doc);
+            LandingForm form = Start();
+            Click(form, "Merge / Split");
+            Control screen = Shown(form);
+            TreeView all = Find<TreeView>(screen, "tvContactsAll");
+            TreeView selected = Find<TreeView>(screen, "tvContactsSelected");
+            Action<int> merge = delegate(int index)
+            {
+                all.SelectedNode = all.Nodes[index];
+                Find<Button>(screen, "btnAddToMerge").PerformClick();
+            };
+
+            merge(0);
+            merge(1);
+            selected.SelectedNode = selected.Nodes[0];
+            Find<Button>(screen, "btnRemoveFromMerge").PerformClick();
+            Assert.Equal("Bina", Find<TextBox>(screen, "txtName").Text);
+            Assert.Equal("", Find<TextBox>(screen, "txtAddress").Text + Find<TextBox>(screen, "txtResidenceLandLineNumber").Text + Find<TextBox>(screen, "txtMobileNumber1").Text);
+
+            // Bina leaves with her only policy: Asha is saved under her own name.
+            merge(0);
+            ClickCell(screen, "dgvRemove", 1);
+            Assert.Equal("Asha", Find<TextBox>(screen, "txtName").Text);
+            Find<Button>(screen, "btnSave").PerformClick();
+            Contact saved = GlobalVariable.POLICYS[0].Contact;
+            Assert.Equal("Asha", saved.Name);
+            Assert.Equal(1, saved.Id);
+            Assert.Equal("Bina", GlobalVariable.POLICYS[1].Contact.Name);
         }
 
         [Fact]

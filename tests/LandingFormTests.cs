@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using BL;
@@ -36,6 +37,16 @@ namespace Tests
             Assert.Contains("All changes saved successfully!!!", Messages);
             Assert.Contains("Suresh", LocalDA.Decrypt(File.ReadAllText("data004")));
 
+            // A save that fails part way is told, and the unsaved data stays in memory.
+            GlobalVariable.CONTACTS.Add(new Contact { Id = 3, Name = "Ramesh" });
+            using (new FileStream("data004", FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                Click(form, "Save");
+            }
+            Assert.StartsWith("Synchronise failed: ", Messages.Last());
+            Assert.Single(Messages, "All changes saved successfully!!!");
+            Assert.Equal(3, GlobalVariable.CONTACTS.Count);
+
             Click(form, "Lapsed");
             Click(form, "Home Screen");
             Assert.Equal("lblWelcome", Shown(form).Name);
@@ -60,6 +71,10 @@ namespace Tests
             Assert.Equal("Meena Kumari", Assert.Single(GlobalVariable.POLICYS).Contact.Name);
             Assert.Contains("Hello", LocalDA.Decrypt(File.ReadAllText("data013")));
             Assert.Contains("Meena Kumari", LocalDA.Decrypt(File.ReadAllText("data008")));
+
+            GoOffline();
+            Click(form, "Synchronise");
+            Assert.StartsWith("Synchronise failed: ", Assert.Single(Messages));
         }
 
         [Fact]
@@ -87,15 +102,13 @@ namespace Tests
                 new XmlSerializer(typeof(StoreFile)).Serialize(writer, new StoreFile { SoftwareVersion = new SoftwareVersion { Version = 2 } });
             }
             GlobalVariable.USER = new User { Id = 7 };
-            GoOffline();
-            LandingForm form = Start();
-            // Asked again once loaded: under Mono the prompt, shown from the worker, disables the
-            // local sync dialog if that is still open, and the disabled dialog ignores its Close.
             StartStandIn("store.xml");
 
-            WaitForUpdateCheck(form, true);
+            LandingForm form = Start();
 
             Assert.Equal(new[] { "New version of this software is available. \nOld version will not be supported. \nClick on YES to synchronise all your data and update." }, Messages);
+            // Shown on the form's own thread, so an accepted update does not sync beside it.
+            Assert.Empty(WorkerMessages);
             Assert.True(form.Visible);
         }
 

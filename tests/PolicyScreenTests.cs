@@ -23,12 +23,15 @@ namespace Tests
         {
             Policy lapsed = AddPolicy(111111111, "Meena", PolicyMode.Yearly, Doc, Doc.AddYears(3));
             AddPolicy(222222222, "Suresh", PolicyMode.Yearly, Doc, Doc.AddYears(9));
+            // A lapsed record whose policy lost its holder is left out of the list.
+            GlobalVariable.POLICY_LAPSEDS.Add(new PolicyLapsed { Policy = new Policy { PolicyNumber = 333333333 } });
             GlobalVariable.POLICY_LAPSEDS.Add(new PolicyLapsed { Policy = lapsed });
             LandingForm form = Start();
 
             Click(form, "Lapsed");
 
             Assert.Equal(new[] { "111111111" }, Column(Shown(form), "dgvPolicyNumber"));
+            Assert.Equal(new[] { "1" }, Column(Shown(form), "dgvSNo"));
         }
 
         [Fact]
@@ -180,8 +183,14 @@ namespace Tests
         [Fact]
         public void UpdateWizardStoresATenDigitNumberAndKeepsTheEmailWhenTheTypedOneIsInvalid()
         {
-            AddPolicy(111111111, "Meena", PolicyMode.Yearly, Doc, Doc).Contact.EmailId1 = "meena@mail.com";
             LandingForm form = Start();
+            // With no policy to show, Save and next has nothing to store.
+            Click(form, "Update Wizard");
+            Find<MaskedTextBox>(Shown(form), "txtPhone1").Text = "9876543210";
+            Find<Button>(Shown(form), "btnSaveNext").PerformClick();
+
+            AddPolicy(111111111, "Meena", PolicyMode.Yearly, Doc, Doc).Contact.EmailId1 = "meena@mail.com";
+            AddPolicy(222222222, "Suresh", PolicyMode.Yearly, Doc, Doc);
             Click(form, "Update Wizard");
             Control screen = Shown(form);
 
@@ -189,10 +198,17 @@ namespace Tests
             Find<TextBox>(screen, "txtEmail1").Text = "meena at mail";
             Find<Button>(screen, "btnSaveNext").PerformClick();
 
-            Contact contact = Assert.Single(GlobalVariable.POLICYS).Contact;
+            Contact contact = GlobalVariable.POLICYS[0].Contact;
             Assert.Equal(9876543210, contact.MobileNumber1);
             Assert.Equal("meena@mail.com", contact.EmailId1);
             Assert.Contains("9876543210", DA.LocalDA.Decrypt(File.ReadAllText("data008")));
+
+            // Stepped back, the policy on screen takes the edit.
+            Find<Button>(screen, "btnPrevious").PerformClick();
+            Find<MaskedTextBox>(screen, "txtPhone1").Text = "9876543211";
+            Find<Button>(screen, "btnSaveNext").PerformClick();
+            Assert.Equal(9876543211, GlobalVariable.POLICYS[0].Contact.MobileNumber1);
+            Assert.Equal(0, GlobalVariable.POLICYS[1].Contact.MobileNumber1);
         }
     }
 }

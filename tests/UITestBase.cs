@@ -23,6 +23,10 @@ namespace Tests
         protected static readonly DateTime Doc = new DateTime(2015, 3, 10);
 
         protected readonly List<string> Messages = new List<string>();
+        /// <summary>
+        /// The texts of Messages that a thread other than the test's showed.
+        /// </summary>
+        protected readonly List<string> WorkerMessages = new List<string>();
         private readonly Dictionary<Type, Action<Form>> answers = new Dictionary<Type, Action<Form>>();
         private readonly Timer answerer = new Timer { Interval = 50 };
 
@@ -36,6 +40,10 @@ namespace Tests
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                        if (form.InvokeRequired)
+                        {
+                            WorkerMessages.Add(Messages.Last());
+                        }
                         form.Close();
                     }
                     else if (form.Visible && answers.TryGetValue(form.GetType(), out answer))
@@ -92,25 +100,13 @@ namespace Tests
             {
                 // The form closed itself while loading.
             }
-            WaitForUpdateCheck(form, false);
-            return form;
-        }
-
-        /// <summary>
-        /// Waits for the main form's update check, after starting it once more when asked to.
-        /// </summary>
-        protected static void WaitForUpdateCheck(LandingForm form, bool again)
-        {
             BackgroundWorker checker = (BackgroundWorker)typeof(LandingForm).GetField("bwUpdateChecker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            if (again)
-            {
-                checker.RunWorkerAsync();
-            }
             while (checker.IsBusy)
             {
                 Application.DoEvents();
             }
             Application.DoEvents();
+            return form;
         }
 
         /// <summary>

@@ -48,7 +48,9 @@ namespace DA
             }
             catch
             {
-                Load();
+                // A failed save may leave the files partly written, so they are not loaded over
+                // the data in memory; the caller is told instead.
+                throw;
             }
 
         }

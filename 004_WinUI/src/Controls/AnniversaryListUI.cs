@@ -38,7 +38,9 @@ namespace WinUI.Controls
             }
             tempPolicyList.Sort(delegate (Policy x, Policy y)
             {
-                return (x.Contact.Anniversary.Day + x.Contact.Anniversary.Month).CompareTo(y.Contact.Anniversary.Day + y.Contact.Anniversary.Month);
+                // The window holds this month and the next, so months ahead of today's, then
+                // days, give date order, over New Year too.
+                return ((x.Contact.Anniversary.Month - DateTime.Today.Month + 12) % 12 * 100 + x.Contact.Anniversary.Day).CompareTo((y.Contact.Anniversary.Month - DateTime.Today.Month + 12) % 12 * 100 + y.Contact.Anniversary.Day);
             });
             List<DataItem> items = new List<DataItem>();
             foreach (Policy policy in tempPolicyList)

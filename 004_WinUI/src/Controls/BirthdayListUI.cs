@@ -40,7 +40,9 @@ namespace WinUI.Controls
             }
             tempPolicyList.Sort(delegate (Policy x, Policy y)
             {
-                return (x.Contact.DOB.Day + x.Contact.DOB.Month).CompareTo(y.Contact.DOB.Day + y.Contact.DOB.Month);
+                // The window holds this month and the next, so months ahead of today's, then
+                // days, give date order, over New Year too.
+                return ((x.Contact.DOB.Month - DateTime.Today.Month + 12) % 12 * 100 + x.Contact.DOB.Day).CompareTo((y.Contact.DOB.Month - DateTime.Today.Month + 12) % 12 * 100 + y.Contact.DOB.Day);
             });
             List<DataItem> items = new List<DataItem>();
             foreach (Policy policy in tempPolicyList)

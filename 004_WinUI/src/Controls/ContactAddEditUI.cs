@@ -35,9 +35,9 @@ namespace WinUI.Controls
 
         private void RefreshDgv(List<Contact> cs)
         {
-            // Returns before Rows.Clear, so on null or empty input the grid keeps the rows it
-            // already shows.
-            if (cs == null || cs.Count == 0)
+            // Returns before Rows.Clear, so on null input the grid keeps the rows it already
+            // shows. An empty list, such as a search that matches no one, empties the grid.
+            if (cs == null)
                 return;
 
             // Sorts the caller's list in place. When it is given GlobalVariable.CONTACTS, the
@@ -183,6 +183,13 @@ namespace WinUI.Controls
             Contact c = pnlUDC.Tag as Contact;
             try
             {
+                // The name is checked before any field is assigned, so a rejected update leaves
+                // the object as it was.
+                if (txtName.Text.Trim().Length < 3)
+                {
+                    MessageBox.Show("Name must be atleast 3 characters long!!!");
+                    return;
+                }
                 c.Name = txtName.Text.Trim();
                 c.DOB = chbDOB.Checked ? dtpDOB.Value : new DateTime(1, 1, 1);
                 c.Anniversary = chbAnniversary.Checked ? dtpAnniversary.Value : new DateTime(1, 1, 1);
@@ -201,13 +208,6 @@ namespace WinUI.Controls
                 c.IsBirthdayAlertAutomatic = chbIsBirthdayAlertAutomatic.Checked;
                 c.IsAnniversaryAlertAutomatic = chbIsAnniversaryAlertAutomatic.Checked;
 
-                // The fields above are already assigned. A rejected name leaves those new values
-                // on the object.
-                if (c.Name.Length < 3)
-                {
-                    MessageBox.Show("Name must be atleast 3 characters long!!!");
-                    return;
-                }
                 for (int i = 0; i < GlobalVariable.CONTACTS.Count; i++)
                 {
                     if (GlobalVariable.CONTACTS[i].Id == c.Id)

@@ -242,19 +242,21 @@ namespace WinUI.Controls
             }
 
             dgvPolicys.Rows.Clear();
+            // Below, these fields are filled only from a contact that has them, so what a contact
+            // no longer in the list gave is cleared first.
+            txtMobileNumber1.Clear();
+            txtMobileNumber2.Clear();
+            txtResidenceLandLineNumber.Clear();
+            txtOfficeLandLineNumber.Clear();
+            txtEmailId1.Clear();
+            txtEmailId2.Clear();
+            txtAddress.Clear();
             
             if(lstContacts.Count == 0)
             {
                 txtName.Clear();
                 dtpDOB.Value = DateTime.Today;
                 dtpAnniversary.Value = DateTime.Today;
-                txtMobileNumber1.Clear();
-                txtMobileNumber2.Clear();
-                txtResidenceLandLineNumber.Clear();
-                txtOfficeLandLineNumber.Clear();
-                txtEmailId1.Clear();
-                txtEmailId2.Clear();
-                txtAddress.Clear();
                 chbDOB.Checked = false;
                 chbAnniversary.Checked = false;
                 chbIsFestivalAlertAutomatic.Checked = chbIsBirthdayAlertAutomatic.Checked = chbIsAnniversaryAlertAutomatic.Checked = true;
@@ -618,7 +620,8 @@ namespace WinUI.Controls
 
                         // Removes the policy from the grid and from the selected tree. A contact
                         // whose only policy was removed leaves the tree, so Save neither keeps nor
-                        // deletes that contact.
+                        // deletes that contact, and the form is filled anew from the others.
+                        // Each loop stops at its match, as a removal changes the nodes it walks.
                         dgvPolicys.Rows.Remove(dgvPolicys.Rows[e.RowIndex]);
 
                         foreach(TreeNode node in tvContactsSelected.Nodes)
@@ -628,6 +631,7 @@ namespace WinUI.Controls
                                 if (node.Nodes.Count == 1)
                                 {
                                     tvContactsSelected.Nodes.Remove(node);
+                                    RefreshFinalContact();
                                 }
                                 else
                                 {
@@ -636,9 +640,11 @@ namespace WinUI.Controls
                                         if((nd.Tag as Policy).PolicyNumber == policy.PolicyNumber)
                                         {
                                             node.Nodes.Remove(nd);
+                                            break;
                                         }
                                     }
                                 }
+                                break;
                             }
                         }
                     }

@@ -103,16 +103,24 @@ namespace WinUI.Controls
 
         private void btnSaveNext_Click(object sender, EventArgs e)
         {
+            // The edits go to the policy on screen, which is currentPolicy or a saved one reached
+            // with Previous. It is looked up by number, as LocalBL.Sync reloads the policies.
+            // With no policy left to update at load, nothing is on screen to store.
+            Common.com.BrateNix.Lic.V1.Policy shownPolicy = GlobalVariable.POLICYS.Find(delegate(Common.com.BrateNix.Lic.V1.Policy policy) { return policy.PolicyNumber.ToString() == txtPolicyNumber.Text.Replace("-", ""); });
+            if (shownPolicy == null)
+            {
+                return;
+            }
             // Only a full 10-digit entry is stored, e.g. "98765-43210" becomes 9876543210. A
             // shorter or blank entry keeps the stored number.
             if (txtPhone1.Text.Replace("-", "").Replace("_","").Length == 10)
             {
-                currentPolicy.Contact.MobileNumber1 = long.Parse(txtPhone1.Text.Replace("-", "").Replace("_", ""));
+                shownPolicy.Contact.MobileNumber1 = long.Parse(txtPhone1.Text.Replace("-", "").Replace("_", ""));
             }
 
             if (txtPhone2.Text.Replace("-", "").Replace("_", "").Length == 10)
             {
-                currentPolicy.Contact.MobileNumber2 = long.Parse(txtPhone2.Text.Replace("-", "").Replace("_", ""));
+                shownPolicy.Contact.MobileNumber2 = long.Parse(txtPhone2.Text.Replace("-", "").Replace("_", ""));
             }
 
             // Text must be name@domain plus one or more 2-3 character suffixes. Empty or
@@ -120,12 +128,12 @@ namespace WinUI.Controls
             Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
             if (regex.IsMatch(txtEmail1.Text))
             {
-                currentPolicy.Contact.EmailId1 = txtEmail1.Text;
+                shownPolicy.Contact.EmailId1 = txtEmail1.Text;
             }
 
             if (regex.IsMatch(txtEmail2.Text))
             {
-                currentPolicy.Contact.EmailId2 = txtEmail2.Text;
+                shownPolicy.Contact.EmailId2 = txtEmail2.Text;
             }
 
             LocalBL.Sync();
@@ -149,8 +157,9 @@ namespace WinUI.Controls
         /// </summary>
         void Next()
         {            
-            // This is null on the first call from Load.
-            if (currentPolicy != null)
+            // This is null on the first call from Load. With none left to show it stays the same
+            // policy, which is listed once.
+            if (currentPolicy != null && !processedPolicys.Contains(currentPolicy))
             {
                 processedPolicys.Add(currentPolicy);
             }

@@ -34,8 +34,8 @@ namespace WinUI.Controls
                 int count = 0;
                 foreach (PolicyListUIBO.DataItem dataItem in policys)
                 {
-                    // If one item throws, its row stays as far as it got and the loop moves on to
-                    // the next item.
+                    // If one item throws, the loop moves on to the next item. Its row stays as far
+                    // as it got once its Tag is set, and is taken out again before that.
                     try
                     {
                         if (count == 0)
@@ -85,6 +85,11 @@ namespace WinUI.Controls
                     }
                     catch
                     {
+                        if (dgv.Rows.Count > 0 && dgv.Rows[dgv.Rows.Count - 1].Tag == null)
+                        {
+                            dgv.Rows.RemoveAt(dgv.Rows.Count - 1);
+                            count--;
+                        }
                     }
                 }
             }

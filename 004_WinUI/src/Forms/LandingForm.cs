@@ -22,9 +22,6 @@ namespace WinUI.Forms
 
         private void LandingForm_Load(object sender, EventArgs e)
         {
-            // The update check starts before the modal sync dialog opens, so both run at the same
-            // time.
-            bwUpdateChecker.RunWorkerAsync();
             // A Local sync runs first so that a registered user is loaded before the registration
             // check below.
             new SynchroniseUI(SyncType.Local).ShowDialog();
@@ -42,6 +39,9 @@ namespace WinUI.Forms
                 this.Close();
                 return;
             }
+            // The update check starts once the local data is loaded and the user activated, so an
+            // accepted update does not sync at the same time as the start-up dialogs.
+            bwUpdateChecker.RunWorkerAsync();
             // Only reached with a non-null user, which RefreshUserStrip reads without checking.
             RefreshUserStrip();
         }
@@ -254,8 +254,11 @@ namespace WinUI.Forms
 
         private void rbSave_Click(object sender, EventArgs e)
         {
-            new SynchroniseUI(SyncType.Local).ShowDialog();
-            MessageBox.Show("All changes saved successfully!!!");
+            // A failed save has told its error, and is not reported as saved.
+            if (new SynchroniseUI(SyncType.Local).ShowDialog() != DialogResult.Abort)
+            {
+                MessageBox.Show("All changes saved successfully!!!");
+            }
         }
 
         private void rbEmailList_Click(object sender, EventArgs e)
@@ -289,12 +292,17 @@ namespace WinUI.Forms
             {
                 SoftwareVersion ver = GlobalVariable.WEB_SERVICE_CLIENT.WinSoftwareVersion();
                 // The prompt is shown only when the server reports a version above 1, because &&
-                // stops before MessageBox otherwise.
+                // stops before MessageBox otherwise. The prompt and the sync dialog are shown on
+                // the UI thread, modal to this form.
                 if (ver.Version > 1 &&
-                    MessageBox.Show("New version of this software is available. \nOld version will not be supported. \nClick on YES to synchronise all your data and update.", "Update available!", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    (DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show("New version of this software is available. \nOld version will not be supported. \nClick on YES to synchronise all your data and update.", "Update available!", MessageBoxButtons.YesNo))) == DialogResult.Yes)
                 {
                     // Local data is posted before the download page opens, as the prompt promises.
-                    new SynchroniseUI(SyncType.Online).ShowDialog();
+                    // If that fails, the program stays open with the data it holds.
+                    if ((DialogResult)Invoke(new Func<DialogResult>(() => new SynchroniseUI(SyncType.Online).ShowDialog())) == DialogResult.Abort)
+                    {
+                        return;
+                    }
                     Uri downloadUri;
                     // The browser opens only for an absolute http or https address. Any other
                     // value is skipped, but the form still closes below.

@@ -10,7 +10,8 @@ namespace WinUI.Forms
 {
     /// <summary>
     /// Borderless progress dialog. It runs either the online exchange followed by a local save, or
-    /// the local save alone. It closes itself once progress 100 is reported.
+    /// the local save alone. It closes itself once progress 100 is reported, with Abort as its
+    /// result when the run failed.
     /// </summary>
     public class SynchroniseUI : Form
     {
@@ -281,11 +282,11 @@ namespace WinUI.Forms
                 // Reporting 100 is what closes the form, through bw_ProgressChanged.
                 bwOnline.ReportProgress(100);
             }
-            catch
+            catch (Exception ex)
             {
-                // Any failure is swallowed, and the dialog still closes at 100. If the failure
-                // comes before LocalBL.Sync, nothing is saved locally, and no error is shown.
-                bwOnline.ReportProgress(100);
+                // The failure goes with 100, so the user is told before the dialog closes. If it
+                // comes before LocalBL.Sync, nothing is saved locally.
+                bwOnline.ReportProgress(100, ex);
             }
         }
 
@@ -302,9 +303,14 @@ namespace WinUI.Forms
             pb.Value = e.ProgressPercentage;
             lblStatus.Text = e.ProgressPercentage + "% downloaded";
             // ProgressChanged runs on the UI thread that started the worker, so Close is called
-            // there. The worker reports 100 as its last step.
+            // there. The worker reports 100 as its last step, with its exception if it failed.
             if (e.ProgressPercentage == 100)
             {
+                if (e.UserState is Exception)
+                {
+                    MessageBox.Show("Synchronise failed: " + (e.UserState as Exception).Message);
+                    DialogResult = DialogResult.Abort;
+                }
                 Close();
             }
         }
@@ -316,9 +322,16 @@ namespace WinUI.Forms
         /// <param name="e"></param>
         private void bwLocal_DoWork(object sender, DoWorkEventArgs e)
         {
-            LocalBL.Sync();
+            try
+            {
+                LocalBL.Sync();
 
-            bwLocal.ReportProgress(100);
+                bwLocal.ReportProgress(100);
+            }
+            catch (Exception ex)
+            {
+                bwLocal.ReportProgress(100, ex);
+            }
         }
 
         #endregion
