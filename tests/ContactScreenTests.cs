@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
@@ -115,6 +116,11 @@ namespace Tests
             merge(0);
             ClickCell(screen, "dgvRemove", 1);
             Assert.Equal("Asha", Find<TextBox>(screen, "txtName").Text);
+            using (new FileStream("data004", FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                Find<Button>(screen, "btnSave").PerformClick();
+            }
+            Assert.StartsWith("Changes not saved: ", Assert.Single(Messages));
             Find<Button>(screen, "btnSave").PerformClick();
             Contact saved = GlobalVariable.POLICYS[0].Contact;
             Assert.Equal("Asha", saved.Name);

@@ -206,6 +206,11 @@ namespace Tests
             // Stepped back, the policy on screen takes the edit.
             Find<Button>(screen, "btnPrevious").PerformClick();
             Find<MaskedTextBox>(screen, "txtPhone1").Text = "9876543211";
+            using (new FileStream("data008", FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                Find<Button>(screen, "btnSaveNext").PerformClick();
+            }
+            Assert.StartsWith("Changes not saved: ", Assert.Single(Messages));
             Find<Button>(screen, "btnSaveNext").PerformClick();
             Assert.Equal(9876543211, GlobalVariable.POLICYS[0].Contact.MobileNumber1);
             Assert.Equal(0, GlobalVariable.POLICYS[1].Contact.MobileNumber1);

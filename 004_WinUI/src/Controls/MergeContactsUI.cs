@@ -579,7 +579,16 @@ namespace WinUI.Controls
                     }
                 }
 
-                LocalBL.Sync();
+                // A failed save is told, and the merge list stays for another try.
+                try
+                {
+                    LocalBL.Sync();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Changes not saved: " + ex.Message);
+                    return;
+                }
 
                 tvContactsSelected.Nodes.Clear();
                 // Clearing a non-empty search box raises TextChanged, which rebuilds the tree.

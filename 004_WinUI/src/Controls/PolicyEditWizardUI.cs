@@ -136,7 +136,16 @@ namespace WinUI.Controls
                 shownPolicy.Contact.EmailId2 = txtEmail2.Text;
             }
 
-            LocalBL.Sync();
+            // A failed save is told, and the policy stays on screen for another try.
+            try
+            {
+                LocalBL.Sync();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Changes not saved: " + ex.Message);
+                return;
+            }
 
             // This must come after the fields are set and after Sync, because Next moves
             // currentPolicy into processedPolicys and replaces it.
