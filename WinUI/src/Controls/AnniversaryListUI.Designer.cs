@@ -30,12 +30,12 @@ namespace WinUI.Controls
         {
             this.SuspendLayout();
             // 
-            // InGracePeriodPolicyListUI
+            // AnniversaryListUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "InGracePeriodPolicyListUI";
-            this.Load += new System.EventHandler(this.InGracePeriodPolicyListUI_Load);
+            this.Name = "AnniversaryListUI";
+            this.Load += new System.EventHandler(this.AnniversaryListUI_Load);
             this.ResumeLayout(false);
 
         }

@@ -12,7 +12,7 @@ namespace WinUI.Controls
             InitializeComponent();
             this.Dock = DockStyle.Fill;
         }
-        private void InGracePeriodPolicyListUI_Load(object sender, EventArgs e)
+        private void AnniversaryListUI_Load(object sender, EventArgs e)
         {
             List<Policy> tempPolicyList = new List<Policy>();
             foreach (Policy policy in Common.GlobalVariable.POLICYS)

@@ -63,7 +63,7 @@ namespace WinUI.Controls
             InitializeComponent();
         }
 
-        private void ManageContactsUI_Load(object sender, EventArgs e)
+        private void MergeContactsUI_Load(object sender, EventArgs e)
         {
             this.Dock = DockStyle.Fill;
             RefreshLvAllContacts(GlobalVariable.POLICYS);
@@ -1135,7 +1135,7 @@ namespace WinUI.Controls
             this.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.Name = "MergeContactsUI";
             this.Size = new Size(933, 525);
-            this.Load += new EventHandler(this.ManageContactsUI_Load);
+            this.Load += new EventHandler(this.MergeContactsUI_Load);
             this.Resize += new EventHandler(this.MergeContactsUI_Resize);
             this.pnl.ResumeLayout(false);
             this.pnl.PerformLayout();

@@ -21,7 +21,7 @@ namespace WinUI.Controls
             this.Dock = DockStyle.Fill;
         }
 
-        private void InGracePeriodPolicyListUI_Load(object sender, EventArgs e)
+        private void NotInGracePeriodPolicyListUI_Load(object sender, EventArgs e)
         {
             List<Policy> notInGracePeriodPolicies = new List<Policy>();
 
@@ -100,12 +100,12 @@ namespace WinUI.Controls
         {
             this.SuspendLayout();
             // 
-            // InGracePeriodPolicyListUI
+            // NotInGracePeriodPolicyListUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = "InGracePeriodPolicyListUI";
-            this.Load += new System.EventHandler(this.InGracePeriodPolicyListUI_Load);
+            this.Name = "NotInGracePeriodPolicyListUI";
+            this.Load += new System.EventHandler(this.NotInGracePeriodPolicyListUI_Load);
             this.ResumeLayout(false);
 
         }

@@ -154,7 +154,7 @@ namespace WinUI.Controls
 
         }
 
-        private void AddPhoneNumbersWizardUI_Load(object sender, EventArgs e)
+        private void PolicyEditWizardUI_Load(object sender, EventArgs e)
         {
           
             Next();
@@ -696,7 +696,7 @@ namespace WinUI.Controls
             this.Margin = new Padding(4);
             this.Name = "PolicyEditWizardUI";
             this.Size = new Size(720, 275);
-            this.Load += new EventHandler(this.AddPhoneNumbersWizardUI_Load);
+            this.Load += new EventHandler(this.PolicyEditWizardUI_Load);
             this.Resize += new EventHandler(this.PolicyEditWizardUI_Resize);
             this.pnl.ResumeLayout(false);
             this.pnl.PerformLayout();

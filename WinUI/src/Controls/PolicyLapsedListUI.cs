@@ -20,7 +20,7 @@ namespace WinUI.Controls
             InitializeComponent();
         }
 
-        private void PolicyMaturityListUI_Load(object sender, EventArgs e)
+        private void PolicyLapsedListUI_Load(object sender, EventArgs e)
         {
             this.Dock = DockStyle.Fill;
 
@@ -68,7 +68,7 @@ namespace WinUI.Controls
         {
             this.SuspendLayout();
             // 
-            // PolicyMaturityListUI
+            // PolicyLapsedListUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -76,7 +76,7 @@ namespace WinUI.Controls
             this.MinimumSize = new System.Drawing.Size(150, 150);
             this.Name = "PolicyLapsedListUI";
             this.Size = new System.Drawing.Size(150, 150);
-            this.Load += new System.EventHandler(this.PolicyMaturityListUI_Load);
+            this.Load += new System.EventHandler(this.PolicyLapsedListUI_Load);
             this.ResumeLayout(false);
 
         }

@@ -123,7 +123,7 @@ namespace WinUI.Controls
             return dataItems;
         }
 
-        private void PolicyCalendarUI_Resize(object sender, EventArgs e)
+        private void SBListUI_Resize(object sender, EventArgs e)
         {
             // Keeps a 70-pixel band above the grid for pnlMonth, which sits at 20 and is 30 tall;
             // at 529 high the grid gets 459.
@@ -228,7 +228,7 @@ namespace WinUI.Controls
             this.Name = "SBListUI";
             this.Size = new System.Drawing.Size(741, 529);
             this.Load += new System.EventHandler(this.SBListUI_Load);
-            this.Resize += new System.EventHandler(this.PolicyCalendarUI_Resize);
+            this.Resize += new System.EventHandler(this.SBListUI_Resize);
             this.pnlMonth.ResumeLayout(false);
             this.pnlMonth.PerformLayout();
             this.ResumeLayout(false);

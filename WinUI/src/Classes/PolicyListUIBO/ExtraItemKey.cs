@@ -1,8 +1,5 @@
 namespace WinUI.Classes.PolicyListUIBO
 {
-
-
-    
     public enum ExtraItemKey
     {
         Due_Date,
