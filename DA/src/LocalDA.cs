@@ -143,14 +143,14 @@ namespace DA
         /// <returns>Returns the encrypted string</returns>
         public static string Encrypt(string text)
         {
-            string passPhrase = "PLACEHOLDER_IV16";
+            string initVector = "PLACEHOLDER_IV16";
             int keySize = 128;       // can be 192 or 256
-            string saltValue = "SALT_PLACEHOLDER"; // can be any string
+            string passPhrase = "SALT_PLACEHOLDER"; // can be any string
 
-            byte[] initVectorBytes = Encoding.UTF8.GetBytes(passPhrase);
+            byte[] initVectorBytes = Encoding.UTF8.GetBytes(initVector);
             byte[] plainTextBytes = Encoding.UTF8.GetBytes(text);
 
-            var password = new System.Security.Cryptography.PasswordDeriveBytes(saltValue, null);
+            var password = new System.Security.Cryptography.PasswordDeriveBytes(passPhrase, null);
             byte[] keyBytes = password.GetBytes(keySize / 8);
             var symmetricKey =
                 new System.Security.Cryptography.RijndaelManaged();
@@ -179,13 +179,13 @@ namespace DA
         /// <returns>Returns the decrypted string</returns>
         public static string Decrypt(string text)
         {
-            string passPhrase = "PLACEHOLDER_IV16";
+            string initVector = "PLACEHOLDER_IV16";
             int keySize = 128;       // can be 192 or 256
-            string saltValue = "SALT_PLACEHOLDER"; // can be any string
+            string passPhrase = "SALT_PLACEHOLDER"; // can be any string
 
-            byte[] initVectorBytes = Encoding.ASCII.GetBytes(passPhrase);
+            byte[] initVectorBytes = Encoding.ASCII.GetBytes(initVector);
             byte[] cipherTextBytes = Convert.FromBase64String(text);
-            var password = new System.Security.Cryptography.PasswordDeriveBytes(saltValue, null);
+            var password = new System.Security.Cryptography.PasswordDeriveBytes(passPhrase, null);
             byte[] keyBytes = password.GetBytes(keySize / 8);
             var symmetricKey =
                             new System.Security.Cryptography.RijndaelManaged();

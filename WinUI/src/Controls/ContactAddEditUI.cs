@@ -230,15 +230,15 @@ namespace WinUI.Controls
             Contact c = pnlUDC.Tag as Contact;
             // Deletion is refused while any membership points to a group that still exists in
             // CONTACT_GROUPS.
-            foreach (ContactGroupXContact ccs in GlobalVariable.CONTACTGROUP_X_CONTACTS)
+            foreach (ContactGroupXContact membership in GlobalVariable.CONTACTGROUP_X_CONTACTS)
             {
-                if (ccs.Contact.Id == c.Id)
+                if (membership.Contact.Id == c.Id)
                 {
-                    foreach (ContactGroup cs in GlobalVariable.CONTACT_GROUPS)
+                    foreach (ContactGroup contactGroup in GlobalVariable.CONTACT_GROUPS)
                     {
-                        if (cs.Id == ccs.Group.Id)
+                        if (contactGroup.Id == membership.Group.Id)
                         {
-                            MessageBox.Show("Contact exists in group: " + cs.Name + ". \nDelete it from group first to delete it.");
+                            MessageBox.Show("Contact exists in group: " + contactGroup.Name + ". \nDelete it from group first to delete it.");
                             return;
                         }
                     }

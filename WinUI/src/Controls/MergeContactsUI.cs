@@ -66,34 +66,34 @@ namespace WinUI.Controls
         private void MergeContactsUI_Load(object sender, EventArgs e)
         {
             this.Dock = DockStyle.Fill;
-            RefreshLvAllContacts(GlobalVariable.POLICYS);
+            RefreshTvContactsAll(GlobalVariable.POLICYS);
         }
 
         /// <summary>
         /// Builds one node per distinct contact Id, sorted by name, with that contact's policies as
         /// children sorted by number. The passed list is sorted in place.
         /// </summary>
-        private void RefreshLvAllContacts(List<Policy> policys)
+        private void RefreshTvContactsAll(List<Policy> policys)
         {
             tvContactsAll.Nodes.Clear();
 
             List<Contact> contacts = new List<Contact>();
-            bool flag = false;
+            bool listed = false;
 
             foreach (Policy policy in policys)
             {
-                flag = false;
+                listed = false;
 
                 foreach(Contact c in contacts)
                 {
                     if(c.Id == policy.Contact.Id)
                     {
-                        flag = true;
+                        listed = true;
                         break;
                     }
                 }
 
-                if(!flag)
+                if(!listed)
                 {
                     contacts.Add(policy.Contact);
                 }
@@ -420,7 +420,7 @@ namespace WinUI.Controls
                 }
             }
 
-            RefreshLvAllContacts(policys);
+            RefreshTvContactsAll(policys);
         }
 
         private void MergeContactsUI_Resize(object sender, EventArgs e)
@@ -532,7 +532,7 @@ namespace WinUI.Controls
                         // Any policy of a selected contact that was removed from the grid gets its
                         // own new contact. That contact copies only the name and uses a fresh
                         // local Id.
-                        bool flag = false;
+                        bool kept = false;
 
                         foreach (Contact c in contacts)
                         {
@@ -540,18 +540,18 @@ namespace WinUI.Controls
                             {
                                 if (p.Contact.Id == c.Id)
                                 {
-                                    flag = false;
+                                    kept = false;
 
                                     foreach(Policy p1 in policys)
                                     {
                                         if(p.PolicyNumber == p1.PolicyNumber)
                                         {
-                                            flag = true;
+                                            kept = true;
                                             break;
                                         }
                                     }
 
-                                    if(!flag)
+                                    if(!kept)
                                     {
                                         Contact cNew = new Contact();
                                         cNew.Id = BL.ContactBL.GetNewContactLocalId();
@@ -595,7 +595,7 @@ namespace WinUI.Controls
                 // When the box is already empty no event fires, so the tree is rebuilt here.
                 if (txtSearchName.Text == "")
                 {
-                    RefreshLvAllContacts(GlobalVariable.POLICYS);
+                    RefreshTvContactsAll(GlobalVariable.POLICYS);
                 }
                 else
                 {

@@ -174,7 +174,7 @@ namespace WinUI.Controls
             }
             
             bool found = false;
-            bool found2 = false;
+            bool processed = false;
             int remaining = 0;
             /////Active: 
             ///with FUPs
@@ -196,17 +196,17 @@ namespace WinUI.Controls
                     // A FUP in year 1 means no date, and such a policy is not counted as active.
                     if (policy.FUP.Year != 1)
                     {
-                        found2 = false;
+                        processed = false;
                         foreach (Common.com.BrateNix.Lic.V1.Policy pol in processedPolicys)
                         {
                             if (pol.PolicyNumber == policy.PolicyNumber)
                             {
-                                found2 = true;
+                                processed = true;
                             }
                         }
                         if (!found )
                         {
-                            if(!found2)
+                            if(!processed)
                             {
                                 currentPolicy = policy;
                                 LoadPolicyToForm(currentPolicy);

@@ -277,9 +277,9 @@ namespace WinUI.Forms
 
         private void rbPayOnline_Click(object sender, EventArgs e)
         {
-            Process psi = new Process();
-            psi.StartInfo = new ProcessStartInfo("https://www.payumoney.com/paybypayumoney/#/MERCHANT_ID");
-            psi.Start();
+            Process process = new Process();
+            process.StartInfo = new ProcessStartInfo("https://www.payumoney.com/paybypayumoney/#/MERCHANT_ID");
+            process.Start();
         }
 
         /// <summary>
@@ -309,9 +309,9 @@ namespace WinUI.Forms
                     if (Uri.TryCreate(ver.DownloadUrl, UriKind.Absolute, out downloadUri) &&
                         (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
                     {
-                        Process psi = new Process();
-                        psi.StartInfo = new ProcessStartInfo(downloadUri.AbsoluteUri);
-                        psi.Start();
+                        Process process = new Process();
+                        process.StartInfo = new ProcessStartInfo(downloadUri.AbsoluteUri);
+                        process.Start();
                     }
                     // Closing has to happen on the UI thread, so the worker reports progress
                     // instead of calling Close. This needs WorkerReportsProgress, which the

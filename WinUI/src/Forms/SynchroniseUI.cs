@@ -170,10 +170,10 @@ namespace WinUI.Forms
                 }
                 bwOnline.ReportProgress(70);
 
-                List<Common.com.BrateNix.Lic.V1.Sms> sMSs = GlobalVariable.WEB_SERVICE_CLIENT.SmssGet(GlobalVariable.USER.ActivationId);
-                if (sMSs != null && sMSs.Count > 0)
+                List<Common.com.BrateNix.Lic.V1.Sms> smss = GlobalVariable.WEB_SERVICE_CLIENT.SmssGet(GlobalVariable.USER.ActivationId);
+                if (smss != null && smss.Count > 0)
                 {
-                    GlobalVariable.SMSS = sMSs;
+                    GlobalVariable.SMSS = smss;
                 }
                 bwOnline.ReportProgress(80);
 
