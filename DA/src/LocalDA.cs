@@ -20,37 +20,30 @@ namespace DA
                     using (File.Create(fileName)) { }
                 }
             }
-            try
+            if (Common.GlobalVariable.ALERT_SUB_TYPES.Count == 0
+                && Common.GlobalVariable.ALERT_TEMPLATES.Count == 0
+                && Common.GlobalVariable.ALERT_TYPES.Count == 0
+                && Common.GlobalVariable.CONTACTS.Count == 0
+                && Common.GlobalVariable.CONTACT_GROUPS.Count == 0
+                && Common.GlobalVariable.CONTACTGROUP_X_CONTACTS.Count == 0
+                && Common.GlobalVariable.EMAILS.Count == 0
+                && Common.GlobalVariable.POLICYS.Count == 0
+                && Common.GlobalVariable.POLICY_LAPSEDS.Count == 0
+                && Common.GlobalVariable.POLICY_MATURITYS.Count == 0
+                && Common.GlobalVariable.RECHARGE_REQUESTS.Count == 0
+                && Common.GlobalVariable.SB_RULES.Count == 0
+                && Common.GlobalVariable.SMSS.Count == 0
+                && Common.GlobalVariable.TRANSACTIONS.Count == 0
+                && Common.GlobalVariable.USER.Id == 0)
             {
-                if (Common.GlobalVariable.ALERT_SUB_TYPES.Count == 0
-                    && Common.GlobalVariable.ALERT_TEMPLATES.Count == 0
-                    && Common.GlobalVariable.ALERT_TYPES.Count == 0
-                    && Common.GlobalVariable.CONTACTS.Count == 0
-                    && Common.GlobalVariable.CONTACT_GROUPS.Count == 0
-                    && Common.GlobalVariable.CONTACTGROUP_X_CONTACTS.Count == 0
-                    && Common.GlobalVariable.EMAILS.Count == 0
-                    && Common.GlobalVariable.POLICYS.Count == 0
-                    && Common.GlobalVariable.POLICY_LAPSEDS.Count == 0
-                    && Common.GlobalVariable.POLICY_MATURITYS.Count == 0
-                    && Common.GlobalVariable.RECHARGE_REQUESTS.Count == 0
-                    && Common.GlobalVariable.SB_RULES.Count == 0
-                    && Common.GlobalVariable.SMSS.Count == 0
-                    && Common.GlobalVariable.TRANSACTIONS.Count == 0
-                    && Common.GlobalVariable.USER.Id == 0)
-                {
-                    Load();
-                }
-                else
-                {
-                    Save();
-                    Load();
-                }
+                Load();
             }
-            catch
+            else
             {
-                // A failed save may leave the files partly written, so they are not loaded over
-                // the data in memory; the caller is told instead.
-                throw;
+                // A failed save throws before Load, so files it may have left partly written are
+                // not loaded over the data in memory, and the caller is told.
+                Save();
+                Load();
             }
 
         }

@@ -334,18 +334,18 @@ namespace WinUI.Controls
                             lstMobileNumbers.Add(c.MobileNumber2.ToString());
                         }
                     }
-                    if (c.EmailId1 != null && c.EmailId1.ToString().Length > 0)
+                    if (c.EmailId1 != null && c.EmailId1.Length > 0)
                     {
-                        if(!lstEmailIds.Contains(c.EmailId1.ToString()))
+                        if(!lstEmailIds.Contains(c.EmailId1))
                         {
-                            lstEmailIds.Add(c.EmailId1.ToString());
+                            lstEmailIds.Add(c.EmailId1);
                         }
                     }
-                    if (c.EmailId2 != null && c.EmailId2.ToString().Length > 0)
+                    if (c.EmailId2 != null && c.EmailId2.Length > 0)
                     {
-                        if (!lstEmailIds.Contains(c.EmailId2.ToString()))
+                        if (!lstEmailIds.Contains(c.EmailId2))
                         {
-                            lstEmailIds.Add(c.EmailId2.ToString());
+                            lstEmailIds.Add(c.EmailId2);
                         }
                     }
                     // An address counts only when longer than 10 characters. The last such address

@@ -108,7 +108,7 @@ namespace WinUI.Controls
                 return;
             }
 
-            policy = (((sender as DataGridView).Rows[e.RowIndex].Tag as PolicyListUIBO.DataItem).Policy);
+            policy = ((sender as DataGridView).Rows[e.RowIndex].Tag as PolicyListUIBO.DataItem).Policy;
 
             if (e.ColumnIndex == dgv.Columns["dgvViewDetails"].Index)
             {

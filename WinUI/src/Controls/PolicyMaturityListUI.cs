@@ -50,7 +50,7 @@ namespace WinUI.Controls
                 this.Controls.Clear();
                 this.Controls.Add(new PolicyListUI(dataItems));
             }
-            catch (Exception exception)
+            catch
             {
             }
         }
