@@ -138,8 +138,8 @@ namespace WinUI.Controls
                 Contact c = new Contact();
                 c.Id = BL.ContactBL.GetNewContactLocalId();
                 c.Name = txtName.Text.Trim();
-                c.DOB = chbDOB.Checked ? dtpDOB.Value : new DateTime(1, 1, 1);
-                c.Anniversary = chbAnniversary.Checked ? dtpAnniversary.Value : new DateTime(1, 1, 1);
+                c.DOB = chbDOB.Checked ? dtpDOB.Value : DateTime.MinValue;
+                c.Anniversary = chbAnniversary.Checked ? dtpAnniversary.Value : DateTime.MinValue;
                 // Empty text, non-digits or a value beyond the long range all store 0.
                 // PopulateFields later shows that 0 as "0".
                 try { c.MobileNumber1 = long.Parse(txtMobileNumber1.Text.Trim()); }
@@ -191,8 +191,8 @@ namespace WinUI.Controls
                     return;
                 }
                 c.Name = txtName.Text.Trim();
-                c.DOB = chbDOB.Checked ? dtpDOB.Value : new DateTime(1, 1, 1);
-                c.Anniversary = chbAnniversary.Checked ? dtpAnniversary.Value : new DateTime(1, 1, 1);
+                c.DOB = chbDOB.Checked ? dtpDOB.Value : DateTime.MinValue;
+                c.Anniversary = chbAnniversary.Checked ? dtpAnniversary.Value : DateTime.MinValue;
                 try { c.MobileNumber1 = long.Parse(txtMobileNumber1.Text.Trim()); }
                 catch { c.MobileNumber1 = 0; }
                 try { c.MobileNumber2 = long.Parse(txtMobileNumber2.Text.Trim()); }

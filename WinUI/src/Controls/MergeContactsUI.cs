@@ -457,8 +457,8 @@ namespace WinUI.Controls
                 newContact.Name = txtName.Text.Trim();
                 // Year 1 is the "no date" marker. RefreshFinalContact reads a Year of 1 back as
                 // unset.
-                newContact.DOB = chbDOB.Checked ? dtpDOB.Value : new DateTime(1, 1, 1);
-                newContact.Anniversary = chbAnniversary.Checked ? dtpAnniversary.Value : new DateTime(1, 1, 1);
+                newContact.DOB = chbDOB.Checked ? dtpDOB.Value : DateTime.MinValue;
+                newContact.Anniversary = chbAnniversary.Checked ? dtpAnniversary.Value : DateTime.MinValue;
                 // Empty, non-numeric or out-of-range text becomes 0. A 0 later fails the length
                 // checks in RefreshFinalContact, because "0" has one digit.
                 try

@@ -34,7 +34,7 @@ namespace WinUI.Controls
             txtSumAssured.Text = policy.SumAssured.ToString();
             dtpDOC.Value = policy.DOC;
             //If no date selected - DOB is 01 Jan 0001
-            txtDOB.Text = (policy.Contact.DOB == new DateTime(1, 1, 1)) ? "" : policy.Contact.DOB.ToString("dd MMM yyyy");
+            txtDOB.Text = (policy.Contact.DOB == DateTime.MinValue) ? "" : policy.Contact.DOB.ToString("dd MMM yyyy");
             //If no date selected - FUP is 01 Jan 0001
             txtFUP.Text = (policy.FUP.Year == 1) ? "" : policy.FUP.ToString("dd MMM yyyy");
             //If no number selected - MobileNumber is 0
