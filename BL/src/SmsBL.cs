@@ -192,7 +192,7 @@ namespace BL
             }
             #endregion Policy
 
-            #region Transaction
+            #region Recharge Request and Transaction
             // Recharge request and transaction tokens are handled independently, so a template can
             // use either or both.
             if (rechargeRequest != null)
@@ -234,7 +234,7 @@ namespace BL
                 }
                 #endregion Transaction
             }
-            #endregion Transaction
+            #endregion Recharge Request and Transaction
             return AlertText;
         }
     }

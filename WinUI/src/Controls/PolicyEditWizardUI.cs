@@ -176,9 +176,7 @@ namespace WinUI.Controls
             bool found = false;
             bool processed = false;
             int remaining = 0;
-            /////Active: 
-            ///with FUPs
-            ///
+            // Active: with a FUP.
             int active = 0;            
 
             foreach (Common.com.BrateNix.Lic.V1.Policy policy in GlobalVariable.POLICYS)

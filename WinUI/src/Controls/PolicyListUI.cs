@@ -71,10 +71,7 @@ namespace WinUI.Controls
                         dgv["dgvPolicyNumber", dgv.Rows.Count - 1].Value = dataItem.Policy.PolicyNumber.ToString();
                         // dgv_CellClick reads this Tag to find the policy behind the clicked row.
                         dgv.Rows[dgv.Rows.Count - 1].Tag = dataItem;
-                        DataGridViewCell cell = dgv["dgvSendSMS", dgv.Rows.Count - 1];
-                        // A new row's cell value is null, so this concatenation yields just "Send
-                        // SMS".
-                        cell.Value = cell.Value + "Send SMS";
+                        dgv["dgvSendSMS", dgv.Rows.Count - 1].Value = "Send SMS";
                         dgv["dgvTableTerm", dgv.Rows.Count - 1].Value = dataItem.Policy.PlanNo;
                         dgv["dgvSendSMS", dgv.Rows.Count - 1].Tag = dataItem;
 
