@@ -28,8 +28,7 @@ namespace WinUI.Controls
             List<Policy> inGracePeriodPolicies = new List<Policy>();
             foreach (Policy policy in GlobalVariable.POLICYS)
             {
-                DateTime dtFup = policy.FUP;
-                if (dtFup.Year > 1)
+                if (policy.FUP.Year > 1)
                 {
                     // A future FUP is kept only if it is less than 30 days ahead; a FUP 10 days
                     // ahead is listed, one 30 or more days ahead is not.

@@ -146,7 +146,7 @@ namespace WinUI.Controls
                 return;
             }
 
-            Contact contact = new Contact();
+            Contact contact;
 
             // A selected policy node stands for its parent contact.
             if (tvContactsAll.SelectedNode.Name.Contains("tvC"))

@@ -75,7 +75,7 @@ namespace WinUI.Controls
                 try
                 {
                     // The day is fixed at 1 because only the month and year are compared.
-                    DateTime selectedMonthYear = new DateTime(int.Parse(cbYear.SelectedItem.ToString()),
+                    DateTime selectedMonthYear = new DateTime((int)cbYear.SelectedItem,
                         (int)cbMonth.SelectedItem, 1);
                     List<PolicyListUIBO.DataItem> dataItems = ListFor(selectedMonthYear);
 
